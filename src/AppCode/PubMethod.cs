@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace DTE.AppCode
+{
+    public class PubMethod
+    {
+        //中文转换
+        private void DoStr(ref string str)
+        {
+            try
+            {
+                if (dtFildlist == null || dtFildlist.Rows.Count == 0)
+                {
+                    return;
+                }
+                DataRow[] dr;
+                dr = dtFildlist.Select("fdname = '" + (str ?? "").Replace("'", "''") + "'");
+                if (dr.Length > 0)
+                {
+                    str = dr[0][1].ToString().Trim();
+                }
+            }
+            catch (Exception E)
+            {
+                MessageShow.ShowWarn("表格标题汉化DoStr:" + E.Message);
+            }
+        }
+        //title分割 返回width
+        private int HedSplit(ref string str)
+        {
+            int width = -1;
+            if (str == "")
+            {
+                str = "未定义";
+                return width;
+            }
+            // A 《 at index 0 or not present returns -1 and leaves str untouched.
+            if (str.LastIndexOf("《") <= 0)
+            {
+                return width;
+            }
+            try
+            {
+                string[] temp = str.Split('《');
+                if (temp.Length > 1)
+                {
+                    string numStr = temp[1].ToString().Trim();
+                    Regex r = new Regex(@"^(-|\+)?\d+$");
+                    if (r.IsMatch(numStr))
+                    {
+                        // A signed string of digits that overflows int throws here and is
+                        // rethrown.
+                        width = int.Parse(numStr);
+                        if (width > 1000)
+                        {
+                            width = -2;
+                        }
+                    }
+                }
+                str = temp[0].ToString().Trim();
+                return width;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message, ex);
+            }
+        }
+
+        public DataTable dtFildlist = new DataTable();
+
+        public void DoDataGridView(DataTable dtList, ref DataGridView dtNew, ref string msg)
+        {
+            try
+            {
+                if (dtList == null || dtList.Columns.Count == 0)
+                {
+                    msg = "dtvConvert:无效的数据-查询未返回任何数据";
+                    return;
+                }
+
+                dtNew.Columns.Clear();
+                dtNew.BeginInit();
+                // This pass discards its results; only a throw from HedSplit would show up, as a
+                // warning from the outer catch.
+                for (int i = 0; i < dtList.Columns.Count; i++)
+                {
+                    string hedstr = dtList.Columns[i].ColumnName.Trim();
+                    HedSplit(ref hedstr);
+                }
+
+                DataGridViewColumn[] columns;
+
+                columns = new DataGridViewColumn[dtList.Columns.Count];
+                for (int i = 0; i < dtList.Columns.Count; i++)
+                {
+                    string oldhedstr = dtList.Columns[i].ColumnName.Trim();
+                    string title = oldhedstr;
+                    int width = HedSplit(ref oldhedstr);
+                    string eglishhedstr = oldhedstr;
+                    DoStr(ref oldhedstr);
+                    DataGridViewColumn column = new DataGridViewTextBoxColumn();
+                    column.HeaderText = oldhedstr;
+                    ((DataGridViewTextBoxColumn)column).Name = eglishhedstr;
+                    // Binds by the full original column name, including the width suffix, while
+                    // Name and HeaderText use the stripped name.
+                    column.DataPropertyName = title;
+                    // -1 leaves the grid's sizing, 0 hides the column, -2 (width over 1000) keeps
+                    // the default width, and any other value, including negatives below -2, is
+                    // applied as the width.
+                    switch (width)
+                    {
+                        case -1:
+                            column.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                            break;
+                        case 0:
+                            column.Visible = false;
+                            break;
+                        case -2:
+                            break;
+                        default:
+                            column.Width = width;
+                            break;
+                    }
+                    columns[i] = column;
+                }
+
+                dtNew.Columns.AddRange(columns);
+
+                ExtensionClass.SetTheme(dtNew);
+
+                dtNew.AllowUserToAddRows = false;
+                dtNew.EndInit();
+            }
+            catch (Exception ex)
+            {
+                MessageShow.ShowWarn("表格标题汉化DoDataGridView:" + ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,618 @@
+using DTE.applicationSetting;
+using Newtonsoft.Json;
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace DTE.AppCode
+{
+    public class TaskRun
+    {
+        public TaskModel model { get; set; }
+        public string ID { get; set; }
+        private LinkHelper linkHelper = new LinkHelper();
+        public void RunningTask()
+        {
+
+            try
+            {
+                if (AutoRunList.token.IsCancellationRequested)
+                {
+                    return;
+                }
+                if (model == null)
+                {
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model?.TaskName + "   对应的源数据库连接不存在", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                    return;
+
+                }
+                AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "开始执行", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                Stopwatch stopwatch = new Stopwatch();
+                stopwatch.Start();
+
+                //获取数据源
+                LinkModel linkFrom = linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == model.FromLinkId);
+                if (linkFrom == null)
+                {
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "   对应的源数据库连接不存在", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                    return;
+                }
+                string connStrFrom = linkHelper.GetLinkStr(linkFrom);
+                IDbAccess dbAccessFrom;
+                if (linkFrom.LinkType == "SQLServer")
+                {
+                    dbAccessFrom = new SqlAccess(connStrFrom);
+
+                }
+                else if (linkFrom.LinkType == "Oracle")
+                {
+                    dbAccessFrom = new OracleHelper(connStrFrom);
+                }
+                else
+                {
+                    dbAccessFrom = new MySqlHelper(connStrFrom);
+                }
+                dbAccessFrom.LinkName = linkFrom.LinkName;
+                // 执行数据源语句，获取数据
+                string sqlStr = "";
+                if (string.IsNullOrWhiteSpace(model.FromKey))
+                {
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "    数据源SQL关键字缺失，请更新该任务！", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                    return;
+                }
+                else
+                {
+                    List<string> keyWords = model.FromKey.Split(',').ToList();
+                    sqlStr = ("SELECT DISTINCT " + string.Join(",", keyWords) + " FROM (" + model.FromSql + ") a");
+                    string exMsg = "";
+                    var table = dbAccessFrom.ExecuteDataTable(sqlStr, ref exMsg);
+                    if (table == null)
+                    {
+                        AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "   获取数据异常，请检查日志！  " + exMsg, false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                        return;
+                    }
+                    var strList = new List<string>();
+                    var dic = keyWords.ToDictionary(d => d, d => new List<object>());
+                    int index = 0;
+                    foreach (DataRow row in table.Rows)
+                    {
+                        foreach (string r in keyWords)
+                        {
+                            dic[r].Add(row[r]);
+                            index++;
+                        }
+                        // index counts values, not rows: it grows by the number of key columns per
+                        // row, so with TransCount 1000 and two key columns a batch closes after
+                        // 500 rows.
+                        if (index >= model.TransCount)
+                        {
+                            var itemMatch = new List<string>();
+                            foreach (string r in keyWords)
+                            {
+                                // Each key column becomes its own IN list, so a batch matches any
+                                // combination of the collected values, not only the exact key
+                                // tuples read; with keys (A,B) and rows (1,x),(2,y) the condition
+                                // also matches (1,y).
+                                itemMatch.Add($" {r} in ('{string.Join("','", dic[r].Select(v => EscapeLiteral(v.ToString(), linkFrom.LinkType)))}') ");
+                                dic[r].Clear();
+                            }
+                            strList.Add(string.Join(" AND ", itemMatch));
+
+                            index = 0;
+                        }
+                    }
+                    // Flushes the last partial batch; index is reset to 0 after each full batch,
+                    // so nothing is added when the row count filled the batches exactly.
+                    if (table.Rows.Count > 0 && index <= model.TransCount && index > 0)
+                    {
+                        var itemMatch = new List<string>();
+                        foreach (string r in keyWords)
+                        {
+                            itemMatch.Add($" {r} in ('{string.Join("','", dic[r].Select(v => EscapeLiteral(v.ToString(), linkFrom.LinkType)))}') ");
+                            dic[r].Clear();
+                        }
+                        strList.Add(string.Join(" AND ", itemMatch));
+                    }
+                    // createCount is the number of batches, used only for the "done/total"
+                    // progress messages.
+                    int createCount = strList.Count();
+                    int joinCount = 0;
+                    foreach (string whereKeyStr in strList)
+                    {
+                        // Cancellation is checked between batches only; a batch already started
+                        // runs to completion.
+                        if (AutoRunList.token.IsCancellationRequested)
+                        {
+                            AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "任务被用户停止执行", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                            return;
+                        }
+                        Stopwatch stopwatch1 = new Stopwatch();
+                        stopwatch1.Start();
+                        // A batch that returns false (query error, no rows, or failed write) is
+                        // skipped and not counted in joinCount, and the loop continues with the
+                        // next batch.
+                        if (RunWhereCondition(whereKeyStr, dbAccessFrom))
+                        {
+                            joinCount++;
+                            stopwatch1.Stop();
+                            AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg($"正在执行:{joinCount}/{createCount},本条任务用时{stopwatch1.ElapsedMilliseconds}毫秒", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                        }
+                    }
+
+                    stopwatch.Stop();
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "执行完毕,共用时" + stopwatch.ElapsedMilliseconds.ToString() + "毫秒", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+
+                }
+            }
+            catch (Exception ex)
+            {
+                // model is known to be non-null here, since the null case returns before anything
+                // that can throw.
+                AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "未知异常：" + ex.Message, false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+
+            }
+
+        }
+        public bool RunWhereCondition(string whereKeyStr, IDbAccess dbAccessFrom)
+        {
+            // WhereStr is set on the source access so that the work done for this batch can be
+            // traced back to its condition.
+            dbAccessFrom.WhereStr = whereKeyStr;
+            string exMsg = "";
+            var table = dbAccessFrom.ExecuteDataTable("SELECT * FROM (" + model.FromSql + ") a WHERE " + whereKeyStr, ref exMsg);
+            if (table == null)
+            {
+                AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "   获取数据异常，请检查日志！  " + exMsg + "  " + whereKeyStr, false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
+                return false;
+            }
+            if (table.Rows.Count == 0) //没有要处理的数据
+            {
+                AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + " 无更新数据!" + whereKeyStr, false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
+                return false;
+            }
+            // The bulk-copy path is taken only above 1,000,000,000 rows and only when every target
+            // link is SQL Server; every other batch goes through the generated-statement path
+            // below.
+            if (table.Rows.Count > 1000000000 && (model.Tasks.All(t => linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == t.ToLinkId)?.LinkType == "SQLServer")))
+            {
+                //SQLSERVER 之间使用SqlBulkCopy批量插入 效率高
+                bool allSuccess = true;
+                foreach (var task in model.Tasks)
+                {
+                    var linkTo = linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == task.ToLinkId);
+                    if (linkTo == null)
+                    {
+                        AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "   对应的目标数据库连接不存在", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
+                        return false;
+                    }
+                    string connStrTo = linkHelper.GetLinkStr(linkTo);
+
+                    SqlAccess dbAccessTo = new SqlAccess(connStrTo);
+
+                    // FromTableWord lists the source columns copied; each must exist in the batch
+                    // result, or the Columns lookup returns null and the DataType access throws.
+                    string[] words = task.FromTableWord.Split(',');
+                    DataTable toTable = new DataTable();
+                    foreach (string w in words)
+                    {
+                        toTable.Columns.Add(w, table.Columns[w].DataType);
+                    }
+                    foreach (DataRow row in table.Rows)
+                    {
+                        DataRow dataRow = toTable.NewRow();
+                        foreach (DataColumn c in toTable.Columns)
+                        {
+                            dataRow[c.ColumnName] = row[c.ColumnName];
+                        }
+                        toTable.Rows.Add(dataRow);
+                    }
+                    // A failed copy to one target only clears allSuccess; the remaining targets
+                    // are still copied.
+                    if (dbAccessTo.ExecuteSqlBulkCopy(toTable, task.ToTable, task.FromTableWord, task.ToTableWord, ref exMsg) <= 0)
+                    {
+                        allSuccess = false;
+                    }
+                }
+                //获取变更后的数据源 SQL 指令
+                if (!string.IsNullOrWhiteSpace(model.FromReturnSql) & allSuccess)
+                {
+                    // The batch condition is appended with AND when the mark-back SQL already
+                    // contains "where" anywhere, case-insensitive, otherwise with WHERE.
+                    string cmdSql = model.FromReturnSql + (model.FromReturnSql.ToLower().Contains("where") ? " AND  " : " WHERE ") + "  " + whereKeyStr;
+                    dbAccessFrom.TaskLock = new TaskLockData() { IsSuccess = true, Msg = "" };
+                    dbAccessFrom.CmdTextList = new List<string>() { cmdSql };
+                    dbAccessFrom.ExecuteNonQuery();
+                }
+            }
+            else
+            {
+                // table has at least one row here, which GetSqlStr relies on when it reads
+                // dataTable[0].
+                var dataTable = table.Rows.Cast<DataRow>().ToList();
+                List<IDbAccess> dbAccesses =
+                    GetSqlStr(model, dataTable, whereKeyStr);
+                if (dbAccesses == null)
+                {
+                    return false;
+                }
+                // The source mark-back statement is appended last, so in the chained run below it
+                // executes after all target writes.
+                if (!string.IsNullOrWhiteSpace(model.FromReturnSql))
+                {
+                    //获取变更后的数据源 SQL 指令
+                    string cmdSql2 = model.FromReturnSql + " " + (model.FromReturnSql.ToLower().Contains("where") ? " AND  " : " WHERE ") + "  " + whereKeyStr;
+                    dbAccessFrom.CmdTextList = new List<string>() { cmdSql2 };
+                    dbAccesses.Add(dbAccessFrom);
+                }
+                TaskRunHelper taskRunHelper = new TaskRunHelper();
+                taskRunHelper.dbAccesses = dbAccesses.ToArray();
+                taskRunHelper.ExecuteNonQuery();
+                if (!taskRunHelper.TaskLock.IsSuccess)
+                {
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "   执行发生异常，请检查日志!  " + taskRunHelper.TaskLock.Msg + "  " + whereKeyStr, false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
+                    return false;
+                }
+
+            }
+            return true;
+        }
+        /// <summary>
+        /// Doubles single quotes for every dialect; MySQL also treats backslash as an escape
+        /// character, so backslashes are doubled first. Example for MySQL: a'b\c becomes a''b\\c.
+        /// </summary>
+        private static string EscapeLiteral(string value, string linkType)
+        {
+            if (linkType == "MySQL")
+            {
+                value = value.Replace("\\", "\\\\");
+            }
+            return value.Replace("'", "''");
+        }
+        /// <summary>
+        /// Builds one access per distinct target link, each holding all statements for this batch;
+        /// returns null when a target link is missing, and the caller then skips the batch.
+        /// </summary>
+        private List<IDbAccess> GetSqlStr(TaskModel task, List<DataRow> dataTable, string whereKeyStr)
+        {
+
+            List<IDbAccess> dbAccesses = new List<IDbAccess>();
+            DataColumnCollection columns = dataTable[0].Table.Columns;
+            foreach (TaskItem model in task.Tasks)
+            {
+                LinkModel linkTo = linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == model.ToLinkId);
+                if (linkTo == null)
+                {
+                    AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(task.TaskName + "   对应的目标数据库连接不存在", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
+
+                    return null;
+                }
+                IDbAccess dbAccess;
+                // Accesses are reused by link id, read back from the "id-name" LinkName set below,
+                // so several task items on the same link share one command list.
+                if (dbAccesses.Any(d => d.LinkName.Split('-')[0] == linkTo.LinkId))
+                {
+                    dbAccess = dbAccesses.First(d => d.LinkName.Split('-')[0] == linkTo.LinkId);
+                }
+                else
+                {
+                    string connStrTo = linkHelper.GetLinkStr(linkTo);
+                    if (linkTo.LinkType == "SQLServer")
+                    {
+                        dbAccess = new SqlAccess(connStrTo);
+                    }
+                    else if (linkTo.LinkType == "Oracle")
+                    {
+                        dbAccess = new OracleHelper(connStrTo);
+                    }
+                    else
+                    {
+                        dbAccess = new MySqlHelper(connStrTo);
+                    }
+
+                    dbAccess.WhereStr = whereKeyStr;
+                    dbAccess.LinkName = linkTo.LinkId + "-" + linkTo.LinkName;
+                    dbAccesses.Add(dbAccess);
+                }
+                if (dbAccess.CmdTextList == null)
+                {
+                    dbAccess.CmdTextList = new List<string>();
+                }
+                string linkType = linkTo.LinkType;
+                List<string> strList = new List<string>();
+                switch (model.ToSqlType)
+                {
+                    case ESqlType.Insert:
+                        strList.AddRange(dataTable.Select(d =>
+                        {
+                            string s1 = string.Join(",", model.FromTableWord.Split(',').Select(s =>
+                            {
+
+                                object p = d[s];
+                                Type type = columns[s].DataType;
+                                if (p != DBNull.Value)
+                                {
+                                    // Control, separator and whitespace characters are replaced by
+                                    // a space after trimming, so values with line breaks or tabs
+                                    // become single-line literals.
+                                    string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    if (type == typeof(string) || type == typeof(char))
+                                    {
+                                        return "N'" + s2 + "'";
+                                    }
+
+                                    if (type == typeof(DateTime) || type == typeof(TimeSpan))
+                                    {
+                                        if ((linkType == "SQLServer" || linkType == "MySQL"))
+                                        {
+                                            return "N'" + s2 + "'";
+                                        }
+                                        else
+                                        {
+                                            // On Oracle, dates go through to_date with a fixed
+                                            // format, so the text from p.ToString() must follow
+                                            // that layout.
+                                            return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss')";
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (type == typeof(bool))
+                                        {
+                                            // Booleans are written as 1/0 because not every target
+                                            // dialect accepts true/false literals.
+                                            return Convert.ToBoolean(s2)? "1" : "0";
+                                        }
+                                        return s2;
+                                    }
+                                }
+                                else
+                                {
+                                    if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double)||type==typeof(bool))
+                                    {
+                                        // A null numeric or bool becomes 0 rather than SQL NULL,
+                                        // while null dates stay NULL and null strings become N''.
+                                        p = 0;
+                                    }
+                                    if (type == typeof(DateTime))
+                                    {
+                                        return "null";
+                                    }
+                                    if (type == typeof(TimeSpan))
+                                    {
+                                        return "null";
+                                    }
+                                    if (type != typeof(string) && type != typeof(char))
+                                    {
+                                        return p.ToString();
+                                    }
+                                    return string.Format("N'{0}'", p);
+
+                                }
+
+                            }));
+                            string s3 = "INSERT INTO " + model.ToTable + " (" + model.ToTableWord + ") VALUES (" + s1 + ")";
+                            return s3;
+                        }));
+                        break;
+                    case ESqlType.Update:
+                        strList.AddRange(dataTable.Select(d =>
+                        {
+                            List<string> values = model.FromTableWord.Split(',').Select(s =>
+                            {
+                                object p = d[s];
+                                Type type = columns[s].DataType;
+                                if (p != DBNull.Value)
+                                {
+                                    string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    if (type == typeof(string) || type == typeof(char))
+                                    {
+                                        return "N'" + s2 + "'";
+                                    }
+                                    if (type == typeof(DateTime) || type == typeof(TimeSpan))
+                                    {
+                                        if ((linkType == "SQLServer" || linkType == "MySQL"))
+                                        {
+                                            return "N'" + s2 + "'";
+                                        }
+                                        else
+                                        {
+                                            return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss')";
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (type == typeof(bool))
+                                        {
+                                            return Convert.ToBoolean(s2) ? "1" : "0";
+                                        }
+                                        return s2;
+                                    }
+                                }
+                                else
+                                {
+                                    if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
+                                    {
+                                        p = 0;
+                                    }
+                                    if (type == typeof(DateTime))
+                                    {
+                                        return "null";
+                                    }
+                                    if (type == typeof(TimeSpan))
+                                    {
+                                        return "null";
+                                    }
+                                    if (type != typeof(string) && type != typeof(char))
+                                    {
+                                        return p.ToString();
+                                    }
+                                    return string.Format("N'{0}'", p);
+
+
+                                }
+
+                            }).ToList();
+                            int index = 0;
+                            // ToTableWord and FromTableWord are matched by position; ToTableWord
+                            // having more entries than FromTableWord runs past the end of values
+                            // and throws.
+                            List<string> list = (from s in (IEnumerable<string>)model.ToTableWord.Split(',')
+                                                 select s + "=" + values[index++]).ToList();
+
+
+                            // Only string keys are quoted; other key values are written with their
+                            // ToString form.
+                            List<object> whereValue = model.FromTableKey.Split(',').Select(s => columns[s].DataType == typeof(string) ? string.Format("N'{0}'", EscapeLiteral(d[s].ToString(), linkType)) : (object)d[s]).ToList();
+                            index = 0;
+                            List<string> list2 = (from s in (IEnumerable<string>)model.ToTableKey.Split(',')
+                                                  select string.Format("{0}={1}", s, whereValue[index++])).ToList();
+                            string s4 = "UPDATE " + model.ToTable + "   SET " + string.Join(",", list) + " where " + string.Join(" AND ", list2);
+                            return s4;
+                        }));
+                        break;
+                    case ESqlType.Merge:
+                        // Throwing here is caught by RunningTask's handler, which ends the whole
+                        // run, not just this batch.
+                        if (linkType == "MySQL")
+                        {
+                            throw new Exception("MySQL不支持Merge语法");
+                        }
+                        int indexMerge = 0;
+                        var fromKeyList = model.FromTableKey.Split(',').ToList();
+                        var toKeyList = model.ToTableKey.Split(',').ToList();
+
+                        var fromWordList = model.FromTableWord.Split(',').ToList();
+                        var toWordList = model.ToTableWord.Split(',').ToList();
+                        List<string> keyMatch =
+                                toKeyList.Select(s => "t." + s + "=s." + fromKeyList[indexMerge++]).ToList();
+                        indexMerge = 0;
+                        // Key columns are left out of the UPDATE SET, and the remaining source and
+                        // target columns are paired by position.
+                        var matchedWordList = fromWordList.Where(s => !fromKeyList.Contains(s)).ToList();
+                        List<string> updateSet = toWordList.Where(s => !toKeyList.Contains(s)).Select(s => "t." + s + "=s." + matchedWordList[indexMerge++]).ToList();
+                        var valuesList = dataTable.Select(d =>
+                        {
+                            List<string> values = fromWordList.Select(s =>
+                             {
+                                 object p = d[s];
+                                 Type type = columns[s].DataType;
+                                 if (p != DBNull.Value)
+                                 {
+                                     string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                     if (type == typeof(string) || type == typeof(char))
+                                     {
+                                         return "N'" + s2 + "' as " + s;
+                                     }
+                                     if (type == typeof(DateTime) || type == typeof(TimeSpan))
+                                     {
+                                         if ((linkType == "SQLServer"))
+                                         {
+                                             return "N'" + s2 + "' as " + s;
+                                         }
+                                         else
+                                         {
+                                             return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss') as {s}";
+                                         }
+                                     }
+                                     else
+                                     {
+                                         if (type == typeof(bool))
+                                         {
+                                             return (Convert.ToBoolean(s2) ? "1" : "0") + " as " + s;
+                                         }
+                                         return s2 + " as " + s;
+                                     }
+                                 }
+                                 else
+                                 {
+                                     if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
+                                     {
+                                         p = 0;
+                                     }
+
+
+                                     if (type == typeof(DateTime))
+                                     {
+                                         // Unlike Insert/Update, the merge source row gives null
+                                         // dates DateTime.MinValue instead of NULL, so the USING
+                                         // rows keep a typed value in every column.
+                                         return "'" + DateTime.MinValue.ToString("yyyy-MM-dd") + "' as " + s;
+                                     }
+                                     if (type == typeof(TimeSpan))
+                                     {
+                                         return "'" + DateTime.MinValue.ToString("HH:mm:ss") + "' as " + s;
+                                     }
+                                     if (type != typeof(string) && type != typeof(char))
+                                     {
+                                         return $"{p} as {s}";
+                                     }
+                                     return string.Format("N'{0}' as {1}", p, s);
+
+                                 }
+
+                             }).ToList();
+
+
+                            return "SELECT " + string.Join(",", values) + " " + (linkType == "Oracle" ? "  FROM DUAL " : "");
+
+                        });
+                        // All batch rows become one USING source joined with UNION, so identical
+                        // rows collapse into one before the merge.
+                        string fromWords = string.Join(" UNION ", valuesList);
+                        string keyMatchStr = string.Join(" and ", keyMatch);
+                        string updateSetStr = string.Join(",", updateSet);
+                        string toWords = string.Join(",", toWordList);
+                        string toInsertWords = string.Join(",", fromWordList.Select(s => "s." + s));
+
+                        // SQL Server requires MERGE to end with a semicolon; the Oracle form is
+                        // left without one.
+                        strList.Add($@"MERGE INTO {model.ToTable} t 
+                            USING ({fromWords}) s 
+                            ON ({keyMatchStr})  
+                            WHEN MATCHED THEN UPDATE SET {updateSetStr} 
+                            WHEN  NOT MATCHED THEN INSERT  ({toWords}) values  ({toInsertWords})" + (linkType == "SQLServer" ? ";" : "") + @"
+                    ");
+                        break;
+                }
+
+                dbAccess.CmdTextList.AddRange(strList);
+            }
+            return dbAccesses;
+        }
+    }
+    /// <summary>
+    /// Runs several accesses as one chain that shares one TaskLock, so a failure in any step is
+    /// visible through TaskLock.
+    /// </summary>
+    public class TaskRunHelper
+    {
+        public TaskLockData TaskLock { get; set; }
+        public IDbAccess[] dbAccesses { private get; set; }
+        public void ExecuteNonQuery()
+        {
+            // With no accesses TaskLock stays unset, and a caller reading TaskLock.IsSuccess would
+            // hit a null.
+            if (dbAccesses.Length == 0)
+            {
+                return;
+            }
+            TaskLock = new TaskLockData() { IsSuccess = true, Msg = "" };
+            for (int index = 0; index < dbAccesses.Length; index++)
+            {
+                dbAccesses[index].TaskLock = TaskLock;
+                if (index + 1 < dbAccesses.Length)
+                {
+                    // Each access's Action gets the next access's ExecuteNonQuery added to it, so
+                    // starting the first runs the rest in order when each invokes its Action.
+                    dbAccesses[index].Action = (Action)Delegate.Combine(dbAccesses[index].Action, new Action(dbAccesses[index + 1].ExecuteNonQuery));
+                }
+            }
+            dbAccesses[0].ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DTE.AppCode
+{
+    public class TaskShowModel: TaskModel
+    {
+        public bool isRun { get; set; }
+     
+    }
+}
