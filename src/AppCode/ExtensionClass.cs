@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -38,6 +39,14 @@ namespace DTE.AppCode
             dgvMain.RowTemplate.Height = 23;
             dgvMain.AllowUserToAddRows = false;
             dgvMain.AllowUserToDeleteRows = false;
+        }
+        public static void BeginInit(this DataGridView dgvMain)
+        {
+            ((ISupportInitialize)dgvMain).BeginInit();
+        }
+        public static void EndInit(this DataGridView dgvMain)
+        {
+            ((ISupportInitialize)dgvMain).EndInit();
         }
     }
 }

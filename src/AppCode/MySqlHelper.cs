@@ -105,10 +105,9 @@ namespace DTE.AppCode
                     catch (MySqlException ex)
                     {
                         trans.Rollback();//回滚事务
-                        // Error numbers 2601 and 2627 are treated as duplicate-key errors: the
-                        // batch is already rolled back, but the run is reported as success and
-                        // Action still runs.
-                        if (ex.Number == 2601 || ex.Number == 2627)
+                        // Error number 1062 is MySQL's duplicate-key error: the batch is already
+                        // rolled back, but the run is reported as success and Action still runs.
+                        if (ex.Number == 1062)
                         {
                             //违反了唯一性约束 或 唯一索引的对象名重复,跳过
                             TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";

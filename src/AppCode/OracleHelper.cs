@@ -72,14 +72,12 @@ namespace DTE.AppCode
             {
                 string guid = Guid.NewGuid().ToString();
                 bool isSuccess = true;
-                // The connection is already open when it is obtained, so an open failure here
-                // throws before the try and TaskLock is not updated.
-                using (OracleConnection conn = GetOracleConnectionAndOpen)
+                // The connection is opened inside the try, so an open failure reaches TaskLock.
+                using (OracleConnection conn = GetOracleConnection)
                 {
                     try
                     {
-                        // The connection is normally already open, so this branch and the Vs.Add
-                        // inside it usually do not run.
+                        // Vs counts the open connections shown in the main window's clock label.
                         if (conn.State != ConnectionState.Open)
                         {
                             conn.Open();
@@ -133,9 +131,10 @@ namespace DTE.AppCode
                         catch (OracleException ex)
                         {
                             trans.Rollback();//回滚事务
-                            // The same 2601/2627 duplicate-key rule as the MySQL helper: the work
-                            // is rolled back but reported as success unless Action then fails.
-                            if (ex.Number == 2601 || ex.Number == 2627)
+                            // ORA-00001 (unique constraint) takes the same duplicate-key rule as the
+                            // MySQL helper: the work is rolled back but reported as success unless
+                            // Action then fails.
+                            if (ex.Number == 1)
                             {
                                 //违反了唯一性约束 或 唯一索引的对象名重复,跳过
                                 isSuccess = true;

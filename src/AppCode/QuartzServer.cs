@@ -24,7 +24,7 @@ namespace DTE.AppCode
             { "quartz.threadPool.ThreadCount", ThreadCount.ToString()}//并发数
             };
             StdSchedulerFactory factory = new StdSchedulerFactory(properties);
-            _scheduler = factory.GetScheduler();
+            _scheduler = factory.GetScheduler().GetAwaiter().GetResult();
         }
         /// <summary>
         /// 设置 job
@@ -58,7 +58,7 @@ namespace DTE.AppCode
                .Build();
                 return trigger;
             }
-            else if (model == ETimerType.Interval || model == ETimerType.Minute)
+            else if (model == ETimerType.Interval)
             {
                 ITrigger trigger = TriggerBuilder.Create()
                 .StartAt(DateBuilder.EvenSecondDateAfterNow())
@@ -86,7 +86,7 @@ namespace DTE.AppCode
         public void SetJob(IJobDetail job, ITrigger trigger)
         {
             if(_scheduler!=null)
-            _scheduler.ScheduleJob(job, trigger);
+            _scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
         }
     }
 }

@@ -1,4 +1,3 @@
-using DTE.applicationSetting;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -77,46 +76,22 @@ namespace DTE.AppCode
                         return;
                     }
                     var strList = new List<string>();
-                    var dic = keyWords.ToDictionary(d => d, d => new List<object>());
-                    int index = 0;
+                    // TransCount rows (key tuples) per batch
+                    var batch = new List<DataRow>();
                     foreach (DataRow row in table.Rows)
                     {
-                        foreach (string r in keyWords)
+                        batch.Add(row);
+                        if (batch.Count >= model.TransCount)
                         {
-                            dic[r].Add(row[r]);
-                            index++;
-                        }
-                        // index counts values, not rows: it grows by the number of key columns per
-                        // row, so with TransCount 1000 and two key columns a batch closes after
-                        // 500 rows.
-                        if (index >= model.TransCount)
-                        {
-                            var itemMatch = new List<string>();
-                            foreach (string r in keyWords)
-                            {
-                                // Each key column becomes its own IN list, so a batch matches any
-                                // combination of the collected values, not only the exact key
-                                // tuples read; with keys (A,B) and rows (1,x),(2,y) the condition
-                                // also matches (1,y).
-                                itemMatch.Add($" {r} in ('{string.Join("','", dic[r].Select(v => EscapeLiteral(v.ToString(), linkFrom.LinkType)))}') ");
-                                dic[r].Clear();
-                            }
-                            strList.Add(string.Join(" AND ", itemMatch));
-
-                            index = 0;
+                            strList.Add(KeyCondition(keyWords, batch, linkFrom.LinkType));
+                            batch.Clear();
                         }
                     }
-                    // Flushes the last partial batch; index is reset to 0 after each full batch,
-                    // so nothing is added when the row count filled the batches exactly.
-                    if (table.Rows.Count > 0 && index <= model.TransCount && index > 0)
+                    // Flushes the last partial batch; nothing is added when the row count filled
+                    // the batches exactly.
+                    if (batch.Count > 0)
                     {
-                        var itemMatch = new List<string>();
-                        foreach (string r in keyWords)
-                        {
-                            itemMatch.Add($" {r} in ('{string.Join("','", dic[r].Select(v => EscapeLiteral(v.ToString(), linkFrom.LinkType)))}') ");
-                            dic[r].Clear();
-                        }
-                        strList.Add(string.Join(" AND ", itemMatch));
+                        strList.Add(KeyCondition(keyWords, batch, linkFrom.LinkType));
                     }
                     // createCount is the number of batches, used only for the "done/total"
                     // progress messages.
@@ -260,6 +235,18 @@ namespace DTE.AppCode
 
             }
             return true;
+        }
+        /// <summary>
+        /// 批次条件：one key column gives an IN list; several give the exact key tuples read,
+        /// for keys (A,B) and rows (1,x),(2,y): ((A='1' AND B='x') OR (A='2' AND B='y')).
+        /// </summary>
+        private static string KeyCondition(List<string> keyWords, List<DataRow> rows, string linkType)
+        {
+            if (keyWords.Count == 1)
+            {
+                return $" {keyWords[0]} in ('{string.Join("','", rows.Select(row => EscapeLiteral(row[keyWords[0]].ToString(), linkType)))}') ";
+            }
+            return " (" + string.Join(" OR ", rows.Select(row => "(" + string.Join(" AND ", keyWords.Select(r => $"{r}='{EscapeLiteral(row[r].ToString(), linkType)}'")) + ")")) + ") ";
         }
         /// <summary>
         /// Doubles single quotes for every dialect; MySQL also treats backslash as an escape

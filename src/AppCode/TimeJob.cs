@@ -1,6 +1,7 @@
 using Quartz;
 using Quartz.Util;
 using System;
+using System.Threading.Tasks;
 
 namespace DTE.AppCode
 {
@@ -14,7 +15,7 @@ namespace DTE.AppCode
         /// 任务执行
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             string guid = (context.JobDetail.JobDataMap as StringKeyDirtyFlagMap).GetString("guid");
             try
@@ -35,6 +36,7 @@ namespace DTE.AppCode
                 TaskKeyModel msgmodel = new TaskKeyModel(guid, new KeyBoolMsg() { WhereStr = "", Flag = false, Key = "任务级错误", Msg = e2.Message });
                 LogHelper.WriteModel(msgmodel);
             }
+            return Task.CompletedTask;
         }
     }
 
