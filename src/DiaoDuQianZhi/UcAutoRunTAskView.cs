@@ -9,6 +9,7 @@ using System.IO;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
 using DTE.AppCode;
+using MySqlHelper = DTE.AppCode.MySqlHelper;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

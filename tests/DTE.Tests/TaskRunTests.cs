@@ -1,0 +1,209 @@
+using DTE.AppCode;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace DTE.Tests
+{
+    /// <summary>
+    /// The transfer as the scheduler runs it: TaskRun.RunningTask over links in link.xml.
+    /// </summary>
+    public class TaskRunTests : FolderTest
+    {
+        public TaskRunTests()
+        {
+            TestDb.MySql("DROP TABLE IF EXISTS src, dst, dst2",
+                "CREATE TABLE src (id INT, code VARCHAR(10), v VARCHAR(20), flag INT DEFAULT 0, PRIMARY KEY (id, code))",
+                "CREATE TABLE dst (id INT, code VARCHAR(10), v VARCHAR(20), PRIMARY KEY (id, code))",
+                "CREATE TABLE dst2 (id INT, code VARCHAR(10), v VARCHAR(20), PRIMARY KEY (id, code))",
+                "INSERT INTO src (id, code, v) VALUES (1, 'y', '甲'), (2, 'x', 'b''c'), (2, 'y', 'd\\\\e')");
+            TestDb.AddLink("1", "MySQL");
+            TestDb.AddLink("2", "MySQL");
+        }
+
+        private static TaskModel Task(int transCount, params TaskItem[] targets)
+        {
+            return new TaskModel
+            {
+                TaskId = "1",
+                TaskName = "传输",
+                FromLinkId = "1",
+                FromSql = "SELECT id, code, v FROM src WHERE flag = 0",
+                FromKey = "id,code",
+                FromReturnSql = "UPDATE src SET flag = flag + 1",
+                TransCount = transCount,
+                Tasks = targets.ToList()
+            };
+        }
+
+        private static TaskItem Target(string linkId, ESqlType type, string table)
+        {
+            bool update = type == ESqlType.Update;
+            return new TaskItem
+            {
+                ToLinkId = linkId,
+                ToSqlType = type,
+                ToTable = table,
+                FromTableWord = update ? "v" : "id,code,v",
+                ToTableWord = update ? "v" : "id,code,v",
+                FromTableKey = "id,code",
+                ToTableKey = "id,code"
+            };
+        }
+
+        private static List<KeyBoolMsg> Run(TaskModel model)
+        {
+            new TaskRun { ID = "ID1", model = model }.RunningTask();
+            return TestDb.DrainTips();
+        }
+
+        private static string Rows(string sql)
+        {
+            return string.Join(";", TestDb.MySqlTable(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        [Fact]
+        public void Insert_and_update_targets_get_the_rows_and_the_source_is_marked_back()
+        {
+            TestDb.MySql("INSERT INTO dst2 (id, code, v) VALUES (1, 'y', 'old'), (2, 'x', 'old'), (2, 'y', 'old')");
+
+            var tips = Run(Task(1000, Target("1", ESqlType.Insert, "dst"), Target("2", ESqlType.Update, "dst2")));
+
+            Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
+            Assert.Equal("1,y,甲;2,x,b'c;2,y,d\\e", Rows("SELECT id, code, v FROM dst ORDER BY id, code"));
+            Assert.Equal("1,y,甲;2,x,b'c;2,y,d\\e", Rows("SELECT id, code, v FROM dst2 ORDER BY id, code"));
+            Assert.Equal("1;1;1", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+
+        [Fact]
+        public void A_batch_holds_TransCount_rows_and_only_the_key_tuples_it_read()
+        {
+            // (1,y) and (2,x) in one batch must not reach (2,y), which comes in its own batch
+            var tips = Run(Task(2, Target("1", ESqlType.Insert, "dst")));
+
+            Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
+            Assert.Contains(tips, t => t.Msg.StartsWith("正在执行:2/2,"));
+            Assert.Equal(3, TestDb.MySqlTable("SELECT * FROM dst").Rows.Count);
+            Assert.Equal("1;1;1", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+
+        [Fact]
+        public void A_statement_touching_no_row_rolls_the_whole_chain_back()
+        {
+            // dst2 is empty, so the update of the second target touches no row
+            var tips = Run(Task(1000, Target("1", ESqlType.Insert, "dst"), Target("2", ESqlType.Update, "dst2")));
+
+            Assert.Contains(tips, t => !t.Flag && t.Msg.Contains("受影响行数是0，数据已回滚"));
+            Assert.Equal(0, TestDb.MySqlTable("SELECT * FROM dst").Rows.Count);
+            Assert.Equal("0;0;0", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+
+        [Fact]
+        public void A_missing_link_or_Merge_on_MySQL_stops_the_task_before_writing()
+        {
+            var model = Task(1000, Target("99", ESqlType.Insert, "dst"));
+            Assert.Contains(Run(model), t => !t.Flag && t.Msg.Contains("对应的目标数据库连接不存在"));
+            model.FromLinkId = "98";
+            Assert.Contains(Run(model), t => !t.Flag && t.Msg.Contains("对应的源数据库连接不存在"));
+            Assert.Contains(Run(Task(1000, Target("1", ESqlType.Merge, "dst"))), t => !t.Flag && t.Msg.Contains("MySQL不支持Merge语法"));
+
+            Assert.Equal(0, TestDb.MySqlTable("SELECT * FROM dst").Rows.Count);
+            Assert.Equal("0;0;0", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+
+        [Fact]
+        public void An_empty_source_runs_no_batch()
+        {
+            TestDb.MySql("UPDATE src SET flag = 1");
+
+            var tips = Run(Task(1000, Target("1", ESqlType.Insert, "dst")));
+
+            Assert.Equal(new[] { "传输开始执行", "传输执行完毕" }, tips.Select(t => t.Msg.Substring(0, 6)));
+        }
+
+        [Fact]
+        public void A_duplicate_key_on_MySQL_is_skipped_and_the_source_still_marked_back()
+        {
+            TestDb.MySql("INSERT INTO dst (id, code, v) VALUES (2, 'y', 'there')");
+
+            var tips = Run(Task(1000, Target("1", ESqlType.Insert, "dst")));
+
+            Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
+            Assert.Equal("2,y,there", Rows("SELECT id, code, v FROM dst"));
+            Assert.Equal("1;1;1", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+    }
+
+    /// <summary>
+    /// An Oracle link, which the stand-in hands on to PostgreSQL.
+    /// </summary>
+    public class OracleTaskRunTests : FolderTest
+    {
+        public OracleTaskRunTests()
+        {
+            TestDb.Pg("DROP TABLE IF EXISTS osrc, odst",
+                "CREATE TABLE osrc (id INT, code VARCHAR(10), v VARCHAR(20), flag INT DEFAULT 0, PRIMARY KEY (id, code))",
+                "CREATE TABLE odst (id INT, code VARCHAR(10), v VARCHAR(20), PRIMARY KEY (id, code))",
+                "INSERT INTO osrc (id, code, v) VALUES (1, 'x', 'a'), (2, 'y', 'b''c')");
+            TestDb.AddLink("3", "Oracle");
+        }
+
+        private static List<KeyBoolMsg> Run()
+        {
+            var model = new TaskModel
+            {
+                TaskId = "3",
+                TaskName = "甲骨文",
+                FromLinkId = "3",
+                FromSql = "SELECT id, code, v FROM osrc WHERE flag = 0",
+                FromKey = "id,code",
+                FromReturnSql = "UPDATE osrc SET flag = flag + 1",
+                TransCount = 1,
+                Tasks = new List<TaskItem>
+                {
+                    new TaskItem { ToLinkId = "3", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id,code,v", ToTableWord = "id,code,v", FromTableKey = "id,code", ToTableKey = "id,code" }
+                }
+            };
+            new TaskRun { ID = "ID3", model = model }.RunningTask();
+            return TestDb.DrainTips();
+        }
+
+        [Fact]
+        public void Rows_move_through_an_Oracle_link_and_the_source_is_marked_back()
+        {
+            var tips = Run();
+
+            Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
+            Assert.Contains(tips, t => t.Msg.StartsWith("正在执行:2/2,"));
+            Assert.Equal(2, TestDb.PgTable("SELECT * FROM odst WHERE v IN ('a', 'b''c')").Rows.Count);
+            Assert.Equal(0, TestDb.PgTable("SELECT * FROM osrc WHERE flag <> 1").Rows.Count);
+        }
+
+        [Fact]
+        public void A_unique_violation_on_Oracle_is_skipped_and_the_source_still_marked_back()
+        {
+            TestDb.Pg("INSERT INTO odst VALUES (1, 'x', 'there')");
+
+            var tips = Run();
+
+            Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
+            Assert.Equal(2, TestDb.PgTable("SELECT * FROM odst").Rows.Count);
+            Assert.Equal(0, TestDb.PgTable("SELECT * FROM osrc WHERE flag <> 1").Rows.Count);
+        }
+
+        [Fact]
+        public void An_Oracle_target_that_cannot_open_fails_the_batch_through_its_lock()
+        {
+            var link = TestDb.Link("4", "Oracle");
+            link.LinkPort = "1";
+            new LinkHelper().AddLink(link);
+            var model = new TaskModel { TaskId = "3", TaskName = "甲骨文", FromLinkId = "3", FromSql = "SELECT id, code, v FROM osrc", FromKey = "id", TransCount = 10,
+                Tasks = new List<TaskItem> { new TaskItem { ToLinkId = "4", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id", ToTableWord = "id" } } };
+
+            new TaskRun { ID = "ID3", model = model }.RunningTask();
+
+            Assert.Contains(TestDb.DrainTips(), t => !t.Flag && t.Msg.Contains("执行发生异常") && t.Msg.Contains("ExecuteNonQuery执行Oracle"));
+        }
+    }
+}
