@@ -1,7 +1,6 @@
 using DTE.AppCode;
 using DTE.Uc;
 using Quartz;
-using Quartz.Collection;
 using Quartz.Impl.Matchers;
 using System;
 using System.Collections.Generic;
@@ -111,7 +110,7 @@ namespace DTE
                 quartzServer.SetScheduler(total);
                 // Clear removes any jobs and triggers still registered from an earlier start
                 // before new ones are added.
-                quartzServer.Scheduler.Clear();
+                quartzServer.Scheduler.Clear().Wait();
                 // Stop cancels the old source, and a cancelled token cannot be reset, so each
                 // start needs a new one. AutoRunList.token hands it to the running work.
                 cts = new CancellationTokenSource();
@@ -192,7 +191,7 @@ namespace DTE
                 tabPage1.Controls.AddRange(ucs.ToArray());
                 tabPage1.ResumeLayout(false);
                 // The scheduler is started only after every job and trigger is registered.
-                quartzServer.Scheduler.Start();
+                quartzServer.Scheduler.Start().Wait();
                 SetEnabled(false);
                 isOn = true;
                 // This guard keeps SplitterDistance from going negative on a very short window.
@@ -267,9 +266,9 @@ namespace DTE
             {
                 MessageShow.ShowWarn(ex.Message);
             }
-            quartzServer.Scheduler.PauseAll();
-            quartzServer.Scheduler.Clear();
-            quartzServer.Scheduler.Shutdown(false);
+            quartzServer.Scheduler.PauseAll().Wait();
+            quartzServer.Scheduler.Clear().Wait();
+            quartzServer.Scheduler.Shutdown(false).Wait();
             if (this.Height > 30)
             {
                 scMain.SplitterDistance = (this.Height - 30) / 2;
@@ -321,10 +320,10 @@ namespace DTE
                 {
                     // Only the first matching job is deleted. Errors are ignored, so the panel and
                     // the stored task are still removed.
-                    Quartz.Collection.ISet<JobKey> jobKeys = this.quartzServer.Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEndsWith("ID" + task.TaskId));
+                    IReadOnlyCollection<JobKey> jobKeys = this.quartzServer.Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEndsWith("ID" + task.TaskId)).Result;
                     if (jobKeys.Count > 0)
                     {
-                        quartzServer.Scheduler.DeleteJob(jobKeys.First());
+                        quartzServer.Scheduler.DeleteJob(jobKeys.First()).Wait();
                     }
                 }
                 catch { }

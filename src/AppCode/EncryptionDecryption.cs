@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text;
 
 namespace DTE.AppCode
@@ -12,7 +13,7 @@ namespace DTE.AppCode
         }
         public static string getPwd()
         {
-            Ini Ini = new Ini("ini/cb_habit.ini");
+            Ini Ini = new Ini(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "cb_habit.ini"));
             var jm= Ini.ReadValue("setting", "is_jm");
             var pwd = Ini.ReadValue("setting", "pwd");
             if (jm == "是")

@@ -58,20 +58,12 @@ namespace DTE.AppCode
                .Build();
                 return trigger;
             }
-            else if (model == ETimerType.Interval)
+            else
             {
+                // Interval 与 OneByOne：按 due 秒循环，直到停止
                 ITrigger trigger = TriggerBuilder.Create()
                 .StartAt(DateBuilder.EvenSecondDateAfterNow())
                 .WithSimpleSchedule(x => x.WithIntervalInSeconds(due).RepeatForever().WithMisfireHandlingInstructionNextWithExistingCount())
-                .Build();
-                return trigger;
-            }
-            else
-            {
-                ITrigger trigger = TriggerBuilder.Create()
-                .StartAt(DateBuilder.EvenSecondDateAfterNow())
-                .WithSimpleSchedule(x => x.WithIntervalInSeconds(2).RepeatForever().WithMisfireHandlingInstructionNextWithExistingCount())
-                .EndAt(DateTimeOffset.Now.AddSeconds(60))
                 .Build();
                 return trigger;
             }
