@@ -478,6 +478,8 @@ namespace DTE
                 return;
             }
             IsClosed = true;
+            // 窗口重开时旧的提示计时器不能再取走提示
+            tiTips?.Dispose();
         }
         #endregion
 
