@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace DTE.Tests
@@ -113,6 +114,8 @@ namespace DTE.Tests
                 if (Directory.Exists(Path.Combine(Dir, folder)))
                     Directory.Delete(Path.Combine(Dir, folder), true);
             TestDb.DrainTips();
+            // a window's stop cancels the token the transfer checks
+            AutoRunList.token = CancellationToken.None;
         }
     }
 }
