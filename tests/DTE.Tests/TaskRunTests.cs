@@ -54,8 +54,8 @@ namespace DTE.Tests
 
         private static List<KeyBoolMsg> Run(TaskModel model)
         {
-            new TaskRun { ID = "ID1", model = model }.RunningTask();
-            return TestDb.DrainTips();
+            new TaskRun { ID = "RUN1", model = model }.RunningTask();
+            return TestDb.DrainTips("RUN1");
         }
 
         private static string Rows(string sql)
@@ -165,8 +165,8 @@ namespace DTE.Tests
                     new TaskItem { ToLinkId = "3", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id,code,v", ToTableWord = "id,code,v", FromTableKey = "id,code", ToTableKey = "id,code" }
                 }
             };
-            new TaskRun { ID = "ID3", model = model }.RunningTask();
-            return TestDb.DrainTips();
+            new TaskRun { ID = "RUN3", model = model }.RunningTask();
+            return TestDb.DrainTips("RUN3");
         }
 
         [Fact]
@@ -201,9 +201,9 @@ namespace DTE.Tests
             var model = new TaskModel { TaskId = "3", TaskName = "甲骨文", FromLinkId = "3", FromSql = "SELECT id, code, v FROM osrc", FromKey = "id", TransCount = 10,
                 Tasks = new List<TaskItem> { new TaskItem { ToLinkId = "4", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id", ToTableWord = "id" } } };
 
-            new TaskRun { ID = "ID3", model = model }.RunningTask();
+            new TaskRun { ID = "RUN3", model = model }.RunningTask();
 
-            Assert.Contains(TestDb.DrainTips(), t => !t.Flag && t.Msg.Contains("执行发生异常") && t.Msg.Contains("ExecuteNonQuery执行Oracle"));
+            Assert.Contains(TestDb.DrainTips("RUN3"), t => !t.Flag && t.Msg.Contains("执行发生异常") && t.Msg.Contains("ExecuteNonQuery执行Oracle"));
         }
     }
 }

@@ -23,11 +23,11 @@ namespace DTE.Tests
 
         public TaskWindowTests()
         {
-            TestDb.MySql("DROP TABLE IF EXISTS src, dst, dst2",
-                "CREATE TABLE src (id INT PRIMARY KEY, v VARCHAR(20), flag INT DEFAULT 0)",
-                "CREATE TABLE dst (id INT PRIMARY KEY, v VARCHAR(20))",
-                "CREATE TABLE dst2 (id INT PRIMARY KEY, v VARCHAR(20))",
-                "INSERT INTO src (id, v) VALUES (1, '一'), (2, '二'), (3, '三')");
+            TestDb.MySql("DROP TABLE IF EXISTS wsrc, wdst, wdst2",
+                "CREATE TABLE wsrc (id INT PRIMARY KEY, v VARCHAR(20), flag INT DEFAULT 0)",
+                "CREATE TABLE wdst (id INT PRIMARY KEY, v VARCHAR(20))",
+                "CREATE TABLE wdst2 (id INT PRIMARY KEY, v VARCHAR(20))",
+                "INSERT INTO wsrc (id, v) VALUES (1, '一'), (2, '二'), (3, '三')");
         }
 
         public override void Dispose()
@@ -52,8 +52,8 @@ namespace DTE.Tests
             var task = new TaskModel
             {
                 TaskId = id, TaskName = "任务" + id, FromLinkId = "1", FromLinkName = "MySQL1", TimerType = type, TimerInterval = interval, TransCount = 100,
-                FromSql = "SELECT id, v FROM src WHERE flag = 0", FromKey = "id", FromReturnSql = "UPDATE src SET flag = 1",
-                Tasks = new List<TaskItem> { new TaskItem { ToLinkId = target, ToTable = "dst", FromTableWord = "id,v", ToTableWord = "id,v", FromTableKey = "id", ToTableKey = "id" } }
+                FromSql = "SELECT id, v FROM wsrc WHERE flag = 0", FromKey = "id", FromReturnSql = "UPDATE wsrc SET flag = 1",
+                Tasks = new List<TaskItem> { new TaskItem { ToLinkId = target, ToTable = "wdst", FromTableWord = "id,v", ToTableWord = "id,v", FromTableKey = "id", ToTableKey = "id" } }
             };
             new TaskHelper().AddTask(task);
             return task;
@@ -183,16 +183,16 @@ namespace DTE.Tests
             {
                 Get<TextBox>(f, "txtTaskName").Text = "新任务";
                 Get<ComboBox>(f, "cmbFromLink").SelectedValue = "1";
-                Get<TextBox>(f, "txtFromSql").Text = "SELECT id, v FROM src WHERE flag = 0";
+                Get<TextBox>(f, "txtFromSql").Text = "SELECT id, v FROM wsrc WHERE flag = 0";
                 Get<TextBox>(f, "txtFromKey").Text = "id";
-                Get<TextBox>(f, "txtFromReturnSql").Text = "UPDATE src SET flag = 1";
+                Get<TextBox>(f, "txtFromReturnSql").Text = "UPDATE wsrc SET flag = 1";
                 Get<ComboBox>(f, "cmbTimerType").SelectedItem = "Interval";
                 Get<TextBox>(f, "txtTimerInterval").Text = "30";
                 Get<TextBox>(f, "txtTransCount").Text = "500";
                 Get<Button>(f, "btnAddItem").PerformClick();
                 var items = Get<List<UcTaskItem>>(f, "taskItems");
-                FillTarget(items[0], "dst");
-                FillTarget(items[1], "dst2");
+                FillTarget(items[0], "wdst");
+                FillTarget(items[1], "wdst2");
                 Get<Button>(f, "btnSave").PerformClick();
             });
             Click(form, "tsbTaskAdd");
@@ -200,7 +200,7 @@ namespace DTE.Tests
             // a new task takes the next numeric id
             var added = new TaskHelper().GetTaskList().Single(t => t.TaskId == "6");
             Assert.Equal("新任务:1:MySQL1:30:500", $"{added.TaskName}:{added.FromLinkId}:{added.FromLinkName}:{added.TimerInterval}:{added.TransCount}");
-            Assert.Equal(new[] { "dst:Insert:id,v:id,v:id:id", "dst2:Insert:id,v:id,v:id:id" },
+            Assert.Equal(new[] { "wdst:Insert:id,v:id,v:id:id", "wdst2:Insert:id,v:id,v:id:id" },
                 added.Tasks.Select(t => $"{t.ToTable}:{t.ToSqlType}:{t.FromTableWord}:{t.ToTableWord}:{t.FromTableKey}:{t.ToTableKey}"));
             var grid = Get<DataGridView>(form, "dgvMain");
             Assert.Equal(2, grid.Rows.Count);
@@ -215,7 +215,7 @@ namespace DTE.Tests
             Click(form, "tsbTaskUpdate");
             var updated = new TaskHelper().GetTaskList().Single(t => t.TaskId == "6");
             Assert.Equal("改名", updated.TaskName);
-            Assert.Equal("dst", updated.Tasks.Single().ToTable);
+            Assert.Equal("wdst", updated.Tasks.Single().ToTable);
 
             grid.CurrentCell = grid[0, 1];
             ui.On<FrmPassword>(p =>
@@ -254,7 +254,7 @@ namespace DTE.Tests
             var again = ShowWindow();
             Assert.Equal("10", Get<ToolStripTextBox>(again, "tstxtValue").Text);
             Assert.True(Get<ToolStripButton>(again, "tsbStop").Enabled);
-            Assert.True(Ui.WaitFor(() => TestDb.MySqlTable("SELECT * FROM dst").Rows.Count == 3));
+            Assert.True(Ui.WaitFor(() => TestDb.MySqlTable("SELECT * FROM wdst").Rows.Count == 3));
         }
 
         [Fact]
@@ -266,12 +266,12 @@ namespace DTE.Tests
 
             Click(form, "tsbStart");
             var panel = (UcTaskDetails)Get<TabPage>(form, "tabPage1").Controls.Find("ID1", false).Single();
-            Assert.True(Ui.WaitFor(() => TestDb.MySqlTable("SELECT * FROM dst").Rows.Count == 3));
+            Assert.True(Ui.WaitFor(() => TestDb.MySqlTable("SELECT * FROM wdst").Rows.Count == 3));
             Assert.True(Ui.WaitFor(() => panel.Msg?.Contains("执行完毕") == true));
             Click(form, "tsbStop");
 
             Assert.True(Get<QuartzServer>(form, "quartzServer").Scheduler.IsShutdown);
-            Assert.Equal(0, TestDb.MySqlTable("SELECT * FROM src WHERE flag = 0").Rows.Count);
+            Assert.Equal(0, TestDb.MySqlTable("SELECT * FROM wsrc WHERE flag = 0").Rows.Count);
             Assert.True(Get<ToolStripButton>(form, "tsbStart").Enabled);
         }
 

@@ -79,11 +79,16 @@ namespace DTE.Tests
             return link;
         }
 
-        public static List<KeyBoolMsg> DrainTips()
+        /// <summary>
+        /// Empties the tip queue; with a key, returns only that task's tips (a job a window's stop
+        /// left running may still add its own).
+        /// </summary>
+        public static List<KeyBoolMsg> DrainTips(string key = null)
         {
             var tips = new List<KeyBoolMsg>();
             while (AutoRunList.TipsQueue.TryDequeue(out TaskKeyModel tip))
-                tips.Add(tip.Model);
+                if (key == null || tip.Key == key)
+                    tips.Add(tip.Model);
             return tips;
         }
     }
