@@ -91,10 +91,10 @@ namespace DTE.AppCode
                         {
                             foreach (var item in CmdTextList)
                             {
-                                // Each statement's text is re-read as GBK from its bytes in the
-                                // machine's default code page before it is sent; the logged
-                                // CmdTextList keeps the unconverted text.
-                                cmd.CommandText = Encoding.GetEncoding("GBK").GetString(Encoding.Default.GetBytes(item));
+                                // Each statement's text is re-read as GBK from its GBK bytes, as on
+                                // Chinese Windows, before it is sent; the logged CmdTextList keeps
+                                // the unconverted text.
+                                cmd.CommandText = Encoding.GetEncoding("GBK").GetString(Encoding.GetEncoding("GBK").GetBytes(item));
                                 cmd.CommandTimeout = 60;
                                 int num = cmd.ExecuteNonQuery();
                                 // A zero row count on any statement rolls back the whole batch.

@@ -2,7 +2,8 @@
 // members that DTE calls. Every call is handed on to a PostgreSQL server through Npgsql:
 // PostgreSQL stands in for the Oracle server. A stored procedure is called as a PostgreSQL
 // function by its parameter names; a RefCursor output parameter is left out, and the function's
-// own rows are the result.
+// own rows are the result. Oracle's to_date keeps the time of day, PostgreSQL's does not: to_date(
+// in a command's text goes on as to_timestamp(, which reads the same format.
 using Npgsql;
 using System;
 using System.Collections;
@@ -167,7 +168,7 @@ namespace Oracle.ManagedDataAccess.Client
             }
             inner.CommandText = CommandType == CommandType.StoredProcedure
                 ? "SELECT * FROM " + CommandText + "(" + string.Join(", ", inner.Parameters.Select(p => p.ParameterName + " => @" + p.ParameterName)) + ")"
-                : CommandText;
+                : Regex.Replace(CommandText, @"\bto_date\(", "to_timestamp(", RegexOptions.IgnoreCase);
             return inner;
         }
 

@@ -143,9 +143,9 @@ namespace DTE.Tests
         public OracleTaskRunTests()
         {
             TestDb.Pg("DROP TABLE IF EXISTS osrc, odst",
-                "CREATE TABLE osrc (id INT, code VARCHAR(10), v VARCHAR(20), flag INT DEFAULT 0, PRIMARY KEY (id, code))",
-                "CREATE TABLE odst (id INT, code VARCHAR(10), v VARCHAR(20), PRIMARY KEY (id, code))",
-                "INSERT INTO osrc (id, code, v) VALUES (1, 'x', 'a'), (2, 'y', 'b''c')");
+                "CREATE TABLE osrc (id INT, code VARCHAR(10), v VARCHAR(20), dt TIMESTAMP, flag INT DEFAULT 0, PRIMARY KEY (id, code))",
+                "CREATE TABLE odst (id INT, code VARCHAR(10), v VARCHAR(20), dt TIMESTAMP, PRIMARY KEY (id, code))",
+                "INSERT INTO osrc (id, code, v, dt) VALUES (1, 'x', '苹果', '2026-01-02 08:30:15'), (2, 'y', 'b''c', NULL)");
             TestDb.AddLink("3", "Oracle");
         }
 
@@ -156,13 +156,13 @@ namespace DTE.Tests
                 TaskId = "3",
                 TaskName = "甲骨文",
                 FromLinkId = "3",
-                FromSql = "SELECT id, code, v FROM osrc WHERE flag = 0",
+                FromSql = "SELECT id, code, v, dt FROM osrc WHERE flag = 0",
                 FromKey = "id,code",
                 FromReturnSql = "UPDATE osrc SET flag = flag + 1",
                 TransCount = 1,
                 Tasks = new List<TaskItem>
                 {
-                    new TaskItem { ToLinkId = "3", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id,code,v", ToTableWord = "id,code,v", FromTableKey = "id,code", ToTableKey = "id,code" }
+                    new TaskItem { ToLinkId = "3", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id,code,v,dt", ToTableWord = "id,code,v,dt", FromTableKey = "id,code", ToTableKey = "id,code" }
                 }
             };
             new TaskRun { ID = "RUN3", model = model }.RunningTask();
@@ -176,7 +176,7 @@ namespace DTE.Tests
 
             Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
             Assert.Contains(tips, t => t.Msg.StartsWith("正在执行:2/2,"));
-            Assert.Equal(2, TestDb.PgTable("SELECT * FROM odst WHERE v IN ('a', 'b''c')").Rows.Count);
+            Assert.Equal(2, TestDb.PgTable("SELECT * FROM odst WHERE (v, dt) = ('苹果', '2026-01-02 08:30:15') OR v = 'b''c'").Rows.Count);
             Assert.Equal(0, TestDb.PgTable("SELECT * FROM osrc WHERE flag <> 1").Rows.Count);
         }
 
