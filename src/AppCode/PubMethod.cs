@@ -108,8 +108,8 @@ namespace DTE.AppCode
                     // Name and HeaderText use the stripped name.
                     column.DataPropertyName = title;
                     // -1 leaves the grid's sizing, 0 hides the column, -2 (width over 1000) keeps
-                    // the default width, and any other value, including negatives below -2, is
-                    // applied as the width.
+                    // the default width, and any other value is applied as the width, raised to
+                    // the column's minimum width.
                     switch (width)
                     {
                         case -1:
@@ -121,7 +121,7 @@ namespace DTE.AppCode
                         case -2:
                             break;
                         default:
-                            column.Width = width;
+                            column.Width = Math.Max(width, column.MinimumWidth);
                             break;
                     }
                     columns[i] = column;
@@ -136,7 +136,9 @@ namespace DTE.AppCode
             }
             catch (Exception ex)
             {
-                MessageShow.ShowWarn("表格标题汉化DoDataGridView:" + ex.Message);
+                // 出错也要结束初始化，错误交给调用方显示
+                dtNew.EndInit();
+                msg = "表格标题汉化DoDataGridView:" + ex.Message;
             }
         }
     }

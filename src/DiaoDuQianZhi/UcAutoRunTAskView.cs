@@ -14,6 +14,7 @@ using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Drawing2D;
+using System.Threading;
 
 namespace DTE.DiaoDuQianZhi
 {
@@ -181,7 +182,8 @@ namespace DTE.DiaoDuQianZhi
             }
 
             //加载字段信息，获取中文字段
-            this.PubMethod.dtFildlist = dbAccess.ExecuteDataTable("select fdname,chnname from fldlist(nolock)",ref exMsg);
+            // (nolock) 只有 SQL Server 认得
+            this.PubMethod.dtFildlist = dbAccess.ExecuteDataTable("select fdname,chnname from fldlist" + (LinkType == "SQLServer" ? "(nolock)" : ""),ref exMsg);
             if (this.PubMethod.dtFildlist == null)
             {
                 ErrorMsg("加载字段信息出错：" + exMsg);
@@ -391,12 +393,11 @@ namespace DTE.DiaoDuQianZhi
             // The message and counter are built on the calling thread, which may be a pool thread.
             // Only the label update is posted to the UI thread. Newest messages go on top, and the
             // label is emptied once it passes 2048 characters.
-            string str = "提示信息" + num.ToString() + "     " + txt + ":\r";
+            string str = "提示信息" + (Interlocked.Increment(ref num) - 1).ToString() + "     " + txt + ":\r";
             str += "                    \r";
 
             str += (DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r");
             str += "                    \r";
-            num++;
             if (this.IsHandleCreated)
             {
                 this.BeginInvoke(new MethodInvoker(() =>
@@ -416,13 +417,17 @@ namespace DTE.DiaoDuQianZhi
         /// <param name="djbh"></param>
         private void SetManual(string djbh)
         {
-            // Fire-and-forget on a pool thread. Only thrown exceptions are reported.
+            // Fire-and-forget on a pool thread. A thrown or reported error goes to the error box.
             Action action = () =>
             {
                 try
                 {
                     string exMsg = "";
                     dbAccess.ExecuteNonQuery(proc, ref exMsg, GetParameter("type", setManualType), GetParameter("djbh", djbh));
+                    if (!string.IsNullOrWhiteSpace(exMsg))
+                    {
+                        ErrorMsg("调度设置单据手动失败：" + djbh + "-->" + exMsg);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -553,13 +558,14 @@ namespace DTE.DiaoDuQianZhi
                     if (this.IsHandleCreated)
                         this.BeginInvoke(new MethodInvoker(() =>
                         {
-                            this.openThread();
                             this.tsbRunSelectRow.Enabled = true;
                             this.tiRefresh.Start();
                             if (this.isOn)
                             {
                                 this.tiRun.Start();
                             }
+                            // 重新加载时先停计时器，加载完再启动
+                            this.openThread();
                         }));
                 }, null);
             }
@@ -602,7 +608,6 @@ namespace DTE.DiaoDuQianZhi
                 if (this.IsHandleCreated)
                     this.BeginInvoke(new MethodInvoker(() =>
                     {
-                        this.openThread();
                         // While the timer is on, ToStartJob keeps the menu disabled, so the button
                         // is re-enabled only when the timer is off.
                         if (!this.isOn)
@@ -614,6 +619,8 @@ namespace DTE.DiaoDuQianZhi
                         {
                             this.tiRun.Start();
                         }
+                        // 重新加载时先停计时器，加载完再启动
+                        this.openThread();
                     }));
             }, null);
         }
@@ -629,19 +636,21 @@ namespace DTE.DiaoDuQianZhi
                 return;
             }
 
-            // Wired to CellDoubleClick. The document is dispatched on a pool thread and the list
-            // is reloaded afterwards.
+            // Wired to CellDoubleClick. The row is read here on the UI thread, the document is
+            // dispatched on a pool thread, and the list is reloaded on the UI thread afterwards.
+            object isauto = this.dgvMain.CurrentRow.Cells["isauto"].Value;
+            object djbhValue = this.dgvMain.CurrentRow.Cells["djbh"].Value;
             new Action(() =>
             {
                 try
                 {
-                    if (this.dgvMain.CurrentRow.Cells["isauto"].Value.ToString() == "挂起")
+                    if (isauto.ToString() == "挂起")
                     {
                         ShowFanKui("单据已挂起！", true);
                         return;
                     }
 
-                    string djbh = this.dgvMain.CurrentRow.Cells["djbh"].Value.ToString().Trim();
+                    string djbh = djbhValue.ToString().Trim();
                     if (!DiaoDuMethod(djbh))
                     {
                         this.SetManual(djbh);
@@ -651,15 +660,16 @@ namespace DTE.DiaoDuQianZhi
                         ShowFanKui("单据：【" + djbh + "】执行完毕", true);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    ErrorMsg("调度失败：" + djbhValue + "-->" + ex.Message);
                 }
 
 
             }).BeginInvoke(d =>
             {
-                this.openThread();
+                if (this.IsHandleCreated)
+                    this.BeginInvoke(new MethodInvoker(this.openThread));
             }, null);
 
 
@@ -696,8 +706,10 @@ namespace DTE.DiaoDuQianZhi
                 {
                     ErrorMsg("单据明细显示异常：" + exMsg);
                 }
-                FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "显示明细" };
-                frmShowMx.ShowDialog();
+                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "显示明细" })
+                {
+                    frmShowMx.ShowDialog();
+                }
 
                 this.tiRefresh.Start();
             }
@@ -725,8 +737,10 @@ namespace DTE.DiaoDuQianZhi
                 {
                     ErrorMsg("展示异常信息异常：" + exMsg);
                 }
-                FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "展示异常信息" };
-                frmShowMx.ShowDialog();
+                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "展示异常信息" })
+                {
+                    frmShowMx.ShowDialog();
+                }
 
                 this.tiRefresh.Start();
             }

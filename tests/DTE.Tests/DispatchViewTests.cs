@@ -25,7 +25,7 @@ namespace DTE.Tests
         public DispatchViewTests()
         {
             // the procedure's contract: a call with @type alone, with @type and @dddjbh, with @type and @djbh
-            TestDb.Pg("DROP FUNCTION IF EXISTS dd_proc", "DROP TABLE IF EXISTS dd_doc", "DROP TYPE IF EXISTS dd_row",
+            TestDb.Pg("DROP FUNCTION IF EXISTS dd_proc", "DROP TABLE IF EXISTS dd_doc, fldlist", "DROP TYPE IF EXISTS dd_row",
                 "CREATE TABLE dd_doc (djbh VARCHAR(20) PRIMARY KEY, isauto VARCHAR(10), state VARCHAR(10) DEFAULT '待调度', info VARCHAR(50))",
                 "INSERT INTO dd_doc (djbh, isauto, info) VALUES ('BAD', '自动', '明细零'), ('D1', '自动', '明细一'), ('D2', '挂起', '明细二'), ('D3', '自动', '明细三')",
                 "CREATE TYPE dd_row AS (djbh VARCHAR, isauto VARCHAR, info VARCHAR)",
@@ -126,9 +126,11 @@ namespace DTE.Tests
         }
 
         [Fact]
-        public void Refresh_fills_the_grid_and_batch_dispatch_runs_every_document_but_the_suspended_one()
+        public void Refresh_fills_the_grid_with_the_field_titles_and_batch_dispatch_runs_every_document_but_the_suspended_one()
         {
+            TestDb.Pg("CREATE TABLE fldlist (fdname VARCHAR(20), chnname VARCHAR(20))", "INSERT INTO fldlist VALUES ('djbh', '单据编号')");
             Open(600);
+            Assert.Equal("单据编号", grid.Columns["djbh"].HeaderText);
             TestDb.Pg("UPDATE dd_doc SET state = '已调度' WHERE djbh = 'D3'");
             Get<ToolStripButton>(view, "tsbSearchAtOnce").PerformClick();
             Assert.True(Ui.WaitFor(() => grid.Rows.Count == 3));
@@ -215,7 +217,7 @@ namespace DTE.Tests
         public void Clearing_the_error_box_marks_the_window_right_again()
         {
             Open(600);
-            // the field list query of the view is SQL Server's, and PostgreSQL refuses it
+            // this database has no field list table
             Assert.Contains("加载字段信息出错", Get<TextBox>(view, "txtError").Text);
             Assert.Equal("调度测试-●", form.Text);
 
