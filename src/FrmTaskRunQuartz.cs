@@ -3,6 +3,7 @@ using DTE.Uc;
 using Quartz;
 using Quartz.Impl.Matchers;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -28,9 +29,10 @@ namespace DTE
         private Dictionary<string, UcTaskDetails> ucDic = new Dictionary<string, UcTaskDetails>();
         /// <summary>
         /// This must hold the same keys as ucDic, because tiTipsShow_Tick looks up every ucDic key
-        /// here. Start adds to both and delete removes from both.
+        /// here. Start adds to both and delete removes from both. tiTips_Tick reads it from a
+        /// pool thread, hence the concurrent dictionary.
         /// </summary>
-        private Dictionary<string, TaskTips> ucDicErrJs = new Dictionary<string, TaskTips>();
+        private ConcurrentDictionary<string, TaskTips> ucDicErrJs = new ConcurrentDictionary<string, TaskTips>();
         /// <summary>
         /// This is a System.Threading.Timer, so tiTips_Tick runs on a thread-pool thread. It only
         /// writes into the TaskTips entries, and tiTipsShow copies those into the panels on the UI
@@ -184,7 +186,7 @@ namespace DTE
                 foreach (UcTaskDetails uc in ucs)
                 {
                     this.ucDic.Add(uc.ID, uc);
-                    this.ucDicErrJs.Add(uc.ID, new TaskTips());
+                    this.ucDicErrJs.TryAdd(uc.ID, new TaskTips());
                 }
                 // Layout is suspended so the panels are laid out once, not once per control.
                 tabPage1.SuspendLayout();
@@ -218,7 +220,8 @@ namespace DTE
                 if (Directory.Exists(ErrorPath))
                 {
                     DirectoryInfo directoryInfo = new DirectoryInfo(ErrorPath);
-                    foreach (FileInfo item in directoryInfo.GetFiles(obj + "*"))
+                    // 日志文件名是 键_日期，ID1 不取 ID10 的日志
+                    foreach (FileInfo item in directoryInfo.GetFiles(obj + "_*"))
                     {
                         string info = File.ReadAllText(item.FullName);
                         txtError.Text += info;
@@ -330,7 +333,7 @@ namespace DTE
             }
             string key = "ID" + task.TaskId;
             this.ucDic.Remove(key);
-            this.ucDicErrJs.Remove(key);
+            this.ucDicErrJs.TryRemove(key, out _);
             Control[] controls = tabPage1.Controls.Find(key, false);
             if (controls != null && controls.Any())
             {
@@ -503,17 +506,17 @@ namespace DTE
                     return;
                 }
                 // Tips for keys that have no panel are dropped.
-                if (!ucDicErrJs.ContainsKey(result.Key))
+                if (!ucDicErrJs.TryGetValue(result.Key, out TaskTips tips))
                 {
                     return;
                 }
-                ucDicErrJs[result.Key].DoTime = result.Model.Key;
-                ucDicErrJs[result.Key].Msg = result.Model.Msg;
+                tips.DoTime = result.Model.Key;
+                tips.Msg = result.Model.Msg;
                 // Only failed tips are written to the log and raise the panel's error count.
                 if (!result.Model.Flag)
                 {
                     LogHelper.WriteModel(result);
-                    ucDicErrJs[result.Key].Error++;
+                    tips.Error++;
                 }
             }
             catch (Exception ex)
@@ -549,9 +552,9 @@ namespace DTE
             if (Directory.Exists(ErrorPath))
             {
                 DirectoryInfo directoryInfo = new DirectoryInfo(ErrorPath);
-                // lblBh holds the key of the panel last opened by Uc_ShowError. While it is empty,
-                // the pattern is "*" and matches every file in the folder.
-                foreach (FileInfo item in directoryInfo.GetFiles(lblBh.Text + "*"))
+                // lblBh holds the key of the panel last opened by Uc_ShowError; only that task's
+                // "key_date" files match, and while it is empty none does.
+                foreach (FileInfo item in directoryInfo.GetFiles(lblBh.Text + "_*"))
                 {
                     item.Delete();
                 }
@@ -635,6 +638,8 @@ namespace DTE
                                     if (DateTime.Compare(DateTime.Parse(item.Value), DateTime.Now.AddHours(-25)) < 0)
                                     {
                                         flag = true;
+                                        // 重启后要到下一个定时才执行，从重启时重新计时
+                                        ucDicErrJs[item.Key].DoTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                                         LogHelper.WriteModel(new TaskKeyModel(item.Key, new KeyBoolMsg { Flag = false, Key = item.Key, Msg = "检测到进程运行停止，执行重启任务" }));
                                     }
                                 }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DTE.AppCode
@@ -47,6 +49,13 @@ namespace DTE.AppCode
         public static void EndInit(this DataGridView dgvMain)
         {
             ((ISupportInitialize)dgvMain).EndInit();
+        }
+        /// <summary>
+        /// 带空白的是SQL语句，否则是存储过程名
+        /// </summary>
+        public static CommandType ToCommandType(this string cmdText)
+        {
+            return cmdText.Trim().Any(char.IsWhiteSpace) ? CommandType.Text : CommandType.StoredProcedure;
         }
     }
 }

@@ -244,10 +244,9 @@ namespace DTE.AppCode
                     FileInfo[] fileInfos = dir.GetFiles();//获取所有文件名
                     foreach (var thisFile in fileInfos)
                     {
-                        // Takes the second part after splitting on '_'. A key containing '_' moves
-                        // the date into a later part, and parsing fails.
+                        // The date is the part after the last '_', since a key may hold '_' too.
                         string[] fileName = thisFile.Name.Split('_');
-                        if (DateTime.Parse(fileName[1].Replace(".txt", "")) <= now)
+                        if (DateTime.Parse(fileName[fileName.Length - 1].Replace(".txt", "")) <= now)
                             thisFile.Delete(); //删除早于设定日期的文件   
                     }
                 }

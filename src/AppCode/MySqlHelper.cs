@@ -67,11 +67,21 @@ namespace DTE.AppCode
                         foreach (var item in CmdTextList)
                         {
                             cmd.CommandText = item;
-                            int num = cmd.ExecuteNonQuery();
-                            // Any statement that touches zero rows turns the whole batch into a
-                            // rollback, even if later statements affect rows; all statements still
-                            // run first.
-                            isSuccess &= num > 0;
+                            try
+                            {
+                                int num = cmd.ExecuteNonQuery();
+                                // Any statement that touches zero rows turns the whole batch into a
+                                // rollback, even if later statements affect rows; all statements still
+                                // run first.
+                                isSuccess &= num > 0;
+                            }
+                            catch (MySqlException ex) when (ex.Number == 1062)
+                            {
+                                //违反了唯一性约束 或 唯一索引的对象名重复,只跳过这一条，事务中的其余语句照常提交
+                                TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
+                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                                LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", item);
+                            }
                         }
                         // 执行后得到的结果是否正确
                         if (isSuccess)
@@ -105,34 +115,10 @@ namespace DTE.AppCode
                     catch (MySqlException ex)
                     {
                         trans.Rollback();//回滚事务
-                        // Error number 1062 is MySQL's duplicate-key error: the batch is already
-                        // rolled back, but the run is reported as success and Action still runs.
-                        if (ex.Number == 1062)
-                        {
-                            //违反了唯一性约束 或 唯一索引的对象名重复,跳过
-                            TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
-                            LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                            LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                            isSuccess = true;
-
-                            // This Action call happens after the rollback, so its own failure only
-                            // changes the message and flag; there is nothing left to undo here.
-                            Action?.Invoke();
-                            if (TaskLock.IsSuccess == false)
-                            {
-                                TaskLock.Msg += LinkName + " " + WhereStr + " 回写失败，数据已回滚";
-                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " 执行SQL", new Exception("回写失败，数据已回滚"));
-                                LogHelper.WriteTips($"{LinkName} {WhereStr} SQL回滚语句", string.Join("\r\n", CmdTextList));
-                                isSuccess = false;
-                            }
-                        }
-                        else
-                        {
-                            TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
-                            LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                            LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                            isSuccess = false;
-                        }
+                        TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
+                        LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                        LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
+                        isSuccess = false;
                     }
                     catch (Exception ex)
                     {
@@ -246,7 +232,7 @@ namespace DTE.AppCode
                 {
                     using (MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter())
                     {
-                        PrepareCommand(cmd, sqlConnect, null, CommandType.StoredProcedure, cmdText, parameters);
+                        PrepareCommand(cmd, sqlConnect, null, cmdText.ToCommandType(), cmdText, parameters);
                         mySqlDataAdapter.SelectCommand = cmd;
                         DataTable table = new DataTable();
                         mySqlDataAdapter.Fill(table);

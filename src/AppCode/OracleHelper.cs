@@ -96,9 +96,19 @@ namespace DTE.AppCode
                                 // the unconverted text.
                                 cmd.CommandText = Encoding.GetEncoding("GBK").GetString(Encoding.GetEncoding("GBK").GetBytes(item));
                                 cmd.CommandTimeout = 60;
-                                int num = cmd.ExecuteNonQuery();
-                                // A zero row count on any statement rolls back the whole batch.
-                                isSuccess &= num > 0;
+                                try
+                                {
+                                    int num = cmd.ExecuteNonQuery();
+                                    // A zero row count on any statement rolls back the whole batch.
+                                    isSuccess &= num > 0;
+                                }
+                                catch (OracleException ex) when (ex.Number == 1)
+                                {
+                                    //违反了唯一性约束 或 唯一索引的对象名重复,只跳过这一条，事务中的其余语句照常提交
+                                    TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
+                                    LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", item);
+                                }
                             }
                             // 执行后得到的结果是否正确
                             if (isSuccess)
@@ -131,33 +141,10 @@ namespace DTE.AppCode
                         catch (OracleException ex)
                         {
                             trans.Rollback();//回滚事务
-                            // ORA-00001 (unique constraint) takes the same duplicate-key rule as the
-                            // MySQL helper: the work is rolled back but reported as success unless
-                            // Action then fails.
-                            if (ex.Number == 1)
-                            {
-                                //违反了唯一性约束 或 唯一索引的对象名重复,跳过
-                                isSuccess = true;
-                                TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
-                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                                LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-
-                                Action?.Invoke();
-                                if (TaskLock.IsSuccess == false)
-                                {
-                                    TaskLock.Msg += LinkName + " " + WhereStr + " 回写失败，数据已回滚";
-                                    LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " 执行SQL", new Exception("回写失败，数据已回滚"));
-                                    LogHelper.WriteTips($"{LinkName} {WhereStr} SQL回滚语句", string.Join("\r\n", CmdTextList));
-                                    isSuccess = false;
-                                }
-                            }
-                            else
-                            {
-                                TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
-                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                                LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                                isSuccess = false;
-                            }
+                            TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
+                            LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                            LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
+                            isSuccess = false;
                         }
                         catch (Exception ex)
                         {
@@ -341,12 +328,14 @@ namespace DTE.AppCode
                             }
                             cmd.Connection = sqlConnect;
                             cmd.CommandText = cmdText;
-                            cmd.CommandType = CommandType.StoredProcedure;
+                            cmd.CommandType = cmdText.ToCommandType();
                             if (parameters != null)
                             {
                                 foreach (DbParameter parameter in parameters)
                                     cmd.Parameters.Add(parameter);
-                                cmd.Parameters.Add(new OracleParameter("p_cur", OracleDbType.RefCursor, ParameterDirection.Output));
+                                // 存储过程的结果由游标带回，SQL语句直接返回结果
+                                if (cmd.CommandType == CommandType.StoredProcedure)
+                                    cmd.Parameters.Add(new OracleParameter("p_cur", OracleDbType.RefCursor, ParameterDirection.Output));
                             }
                         }
                         catch (Exception ex)

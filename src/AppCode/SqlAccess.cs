@@ -27,9 +27,11 @@ namespace DTE.AppCode
 
         public bool TestOpen()
         {
-            SqlConnection conn = new SqlConnection(connectionString);
-            if (conn.State != ConnectionState.Open)
-                conn.Open();
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                if (conn.State != ConnectionState.Open)
+                    conn.Open();
+            }
             return true;
         }
 
@@ -64,8 +66,18 @@ namespace DTE.AppCode
                         foreach (string sqlappendstr in CmdTextList)
                         {
                             cmd.CommandText = sqlappendstr;
-                            int k = cmd.ExecuteNonQuery();//返回受影响的行数，用于判断插入是否成功
-                            flag &= k > 0;//当k小于等于0时，则不成功
+                            try
+                            {
+                                int k = cmd.ExecuteNonQuery();//返回受影响的行数，用于判断插入是否成功
+                                flag &= k > 0;//当k小于等于0时，则不成功
+                            }
+                            catch (SqlException ex) when (ex.Number == 2601 || ex.Number == 2627)
+                            {
+                                //违反了唯一性约束 或 唯一索引的对象名重复,只跳过这一条，事务中的其余语句照常提交
+                                TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
+                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                                LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", sqlappendstr);
+                            }
                         }
                         //所有的语句执行完成才确认执行，否则就回滚
                         if (flag)
@@ -97,28 +109,10 @@ namespace DTE.AppCode
                     {
                         
                         dataTransaction.Rollback();//执行失败就回滚
-                        if (ex.Number == 2601 || ex.Number == 2627)
-                        {
-                            TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message + ",重复键的错误已跳过";
-                            LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                            LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                            flag = true;
-                            Action?.Invoke();
-                            if (!TaskLock.IsSuccess)
-                            {
-                                TaskLock.Msg += LinkName + " " + WhereStr + " 回写失败，数据已回滚";
-                                LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " 执行SQL", new Exception("回写失败，数据已回滚"));
-                                LogHelper.WriteTips(LinkName + " " + WhereStr + " SQL回滚语句", string.Join("\r\n", CmdTextList));
-                                flag = false;
-                            }
-                        }
-                        else
-                        {
-                            TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
-                            LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                            LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                            flag = false;
-                        }
+                        TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
+                        LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
+                        LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
+                        flag = false;
                     }
                     catch (Exception ex)
                     {
@@ -233,7 +227,7 @@ namespace DTE.AppCode
                 {
                     using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter())
                     {
-                        PrepareCommand(command, connection, null, CommandType.StoredProcedure, cmdText, parameters);
+                        PrepareCommand(command, connection, null, cmdText.ToCommandType(), cmdText, parameters);
                         sqlDataAdapter.SelectCommand = command;
                         DataTable dataTable = new DataTable();
                         sqlDataAdapter.Fill(dataTable);

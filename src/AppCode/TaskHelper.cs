@@ -36,12 +36,21 @@ namespace DTE.AppCode
                 List<TaskModel> list = new List<TaskModel>();
                 foreach (FileInfo fileInfo in files)
                 {
-                    TaskModel item = JsonConvert.DeserializeObject<TaskModel>(File.ReadAllText(fileInfo.FullName, Encoding.UTF8));
-                    if (GetFileName(item) != fileInfo.FullName)
+                    // 空的、坏的或编号不是数字的任务文件只跳过它自己，列表按编号排序
+                    try
                     {
-                        Update(item);
+                        TaskModel item = JsonConvert.DeserializeObject<TaskModel>(File.ReadAllText(fileInfo.FullName, Encoding.UTF8));
+                        int.Parse(item.TaskId);
+                        if (GetFileName(item) != fileInfo.FullName)
+                        {
+                            Update(item);
+                        }
+                        list.Add(item);
                     }
-                    list.Add(item);
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteErrorMsg("查询任务" + fileInfo.Name, ex);
+                    }
                 }
                 return list.OrderBy((TaskModel d) => int.Parse(d.TaskId)).ToList();
             }

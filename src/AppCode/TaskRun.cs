@@ -261,6 +261,13 @@ namespace DTE.AppCode
             return value.Replace("'", "''");
         }
         /// <summary>
+        /// 值的文本：日期按固定格式带毫秒，不随机器的区域设置
+        /// </summary>
+        private static string ValueText(object value)
+        {
+            return value is DateTime time ? time.ToString("yyyy-MM-dd HH:mm:ss.fff") : value.ToString();
+        }
+        /// <summary>
         /// Builds one access per distinct target link, each holding all statements for this batch;
         /// returns null when a target link is missing, and the caller then skips the batch.
         /// </summary>
@@ -326,8 +333,8 @@ namespace DTE.AppCode
                                     // Control, separator and whitespace characters are replaced by
                                     // a space after trimming, so values with line breaks or tabs
                                     // become single-line literals.
-                                    string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
-                                    if (type == typeof(string) || type == typeof(char))
+                                    string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                     {
                                         return "N'" + s2 + "'";
                                     }
@@ -340,10 +347,9 @@ namespace DTE.AppCode
                                         }
                                         else
                                         {
-                                            // On Oracle, dates go through to_date with a fixed
-                                            // format, so the text from p.ToString() must follow
-                                            // that layout.
-                                            return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss')";
+                                            // On Oracle, dates go through to_timestamp with a
+                                            // fixed format, the layout that ValueText gives.
+                                            return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3')";
                                         }
                                     }
                                     else
@@ -359,7 +365,7 @@ namespace DTE.AppCode
                                 }
                                 else
                                 {
-                                    if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double)||type==typeof(bool))
+                                    if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(byte) || type == typeof(float) || type == typeof(decimal) || type == typeof(double)||type==typeof(bool))
                                     {
                                         // A null numeric or bool becomes 0 rather than SQL NULL,
                                         // while null dates stay NULL and null strings become N''.
@@ -375,7 +381,7 @@ namespace DTE.AppCode
                                     }
                                     if (type != typeof(string) && type != typeof(char))
                                     {
-                                        return p.ToString();
+                                        return p == DBNull.Value ? "null" : p.ToString();
                                     }
                                     return string.Format("N'{0}'", p);
 
@@ -395,8 +401,8 @@ namespace DTE.AppCode
                                 Type type = columns[s].DataType;
                                 if (p != DBNull.Value)
                                 {
-                                    string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
-                                    if (type == typeof(string) || type == typeof(char))
+                                    string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                     {
                                         return "N'" + s2 + "'";
                                     }
@@ -408,7 +414,7 @@ namespace DTE.AppCode
                                         }
                                         else
                                         {
-                                            return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss')";
+                                            return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3')";
                                         }
                                     }
                                     else
@@ -422,7 +428,7 @@ namespace DTE.AppCode
                                 }
                                 else
                                 {
-                                    if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
+                                    if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(byte) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
                                     {
                                         p = 0;
                                     }
@@ -436,7 +442,7 @@ namespace DTE.AppCode
                                     }
                                     if (type != typeof(string) && type != typeof(char))
                                     {
-                                        return p.ToString();
+                                        return p == DBNull.Value ? "null" : p.ToString();
                                     }
                                     return string.Format("N'{0}'", p);
 
@@ -452,12 +458,24 @@ namespace DTE.AppCode
                                                  select s + "=" + values[index++]).ToList();
 
 
-                            // Only string keys are quoted; other key values are written with their
-                            // ToString form.
-                            List<object> whereValue = model.FromTableKey.Split(',').Select(s => columns[s].DataType == typeof(string) ? string.Format("N'{0}'", EscapeLiteral(d[s].ToString(), linkType)) : (object)d[s]).ToList();
+                            // String, Guid and date keys are quoted (Oracle dates through to_timestamp),
+                            // numbers are written with their ToString form, and a null key is IS NULL.
+                            List<object> whereValue = model.FromTableKey.Split(',').Select(s =>
+                            {
+                                Type keyType = columns[s].DataType;
+                                if (d[s] == DBNull.Value || !(keyType == typeof(string) || keyType == typeof(Guid) || keyType == typeof(DateTime)))
+                                {
+                                    return d[s];
+                                }
+                                if (linkType == "Oracle" && keyType == typeof(DateTime))
+                                {
+                                    return $"to_timestamp('{ValueText(d[s])}','yyyy-mm-dd hh24:mi:ss.ff3')";
+                                }
+                                return string.Format("N'{0}'", EscapeLiteral(ValueText(d[s]), linkType));
+                            }).ToList();
                             index = 0;
                             List<string> list2 = (from s in (IEnumerable<string>)model.ToTableKey.Split(',')
-                                                  select string.Format("{0}={1}", s, whereValue[index++])).ToList();
+                                                  select string.Format(whereValue[index] == DBNull.Value ? "{0} IS NULL" : "{0}={1}", s, whereValue[index++])).ToList();
                             string s4 = "UPDATE " + model.ToTable + "   SET " + string.Join(",", list) + " where " + string.Join(" AND ", list2);
                             return s4;
                         }));
@@ -490,8 +508,8 @@ namespace DTE.AppCode
                                  Type type = columns[s].DataType;
                                  if (p != DBNull.Value)
                                  {
-                                     string s2 = EscapeLiteral(Regex.Replace(p.ToString().Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
-                                     if (type == typeof(string) || type == typeof(char))
+                                     string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                     if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                      {
                                          return "N'" + s2 + "' as " + s;
                                      }
@@ -503,7 +521,7 @@ namespace DTE.AppCode
                                          }
                                          else
                                          {
-                                             return $"to_date('{s2}','yyyy-mm-dd hh24:mi:ss') as {s}";
+                                             return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3') as {s}";
                                          }
                                      }
                                      else
@@ -517,7 +535,7 @@ namespace DTE.AppCode
                                  }
                                  else
                                  {
-                                     if (type == typeof(int) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
+                                     if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(byte) || type == typeof(float) || type == typeof(decimal) || type == typeof(double) || type == typeof(bool))
                                      {
                                          p = 0;
                                      }
@@ -525,10 +543,9 @@ namespace DTE.AppCode
 
                                      if (type == typeof(DateTime))
                                      {
-                                         // Unlike Insert/Update, the merge source row gives null
-                                         // dates DateTime.MinValue instead of NULL, so the USING
-                                         // rows keep a typed value in every column.
-                                         return "'" + DateTime.MinValue.ToString("yyyy-MM-dd") + "' as " + s;
+                                         // A null date stays NULL, typed on SQL Server, so that a
+                                         // USING row of nulls alone still fits a date column.
+                                         return (linkType == "SQLServer" ? "CAST(NULL AS datetime)" : "null") + " as " + s;
                                      }
                                      if (type == typeof(TimeSpan))
                                      {
@@ -536,7 +553,7 @@ namespace DTE.AppCode
                                      }
                                      if (type != typeof(string) && type != typeof(char))
                                      {
-                                         return $"{p} as {s}";
+                                         return (p == DBNull.Value ? "null" : p) + " as " + s;
                                      }
                                      return string.Format("N'{0}' as {1}", p, s);
 

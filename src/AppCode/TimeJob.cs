@@ -35,6 +35,7 @@ namespace DTE.AppCode
                 e2.RefireImmediately = true;
                 TaskKeyModel msgmodel = new TaskKeyModel(guid, new KeyBoolMsg() { WhereStr = "", Flag = false, Key = "任务级错误", Msg = e2.Message });
                 LogHelper.WriteModel(msgmodel);
+                throw e2;
             }
             return Task.CompletedTask;
         }

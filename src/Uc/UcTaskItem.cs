@@ -117,10 +117,14 @@ namespace DTE.Uc
             // link.
             if (linkSource.Any(d => d.LinkId == TaskItem.ToLinkId))
                 cmbToLink.SelectedValue = TaskItem.ToLinkId;
+            // Mono raises no SelectedValueChanged when the link was already selected
+            if (ToDbAccess == null)
+                BindLink();
             fromWordList = TaskItem.FromTableWord.Split(',').ToList();
-            fromKeyList = TaskItem.FromTableKey.Split(',').ToList();
+            // 关键字可以为空，空串不拆出空白关键字
+            fromKeyList = TaskItem.FromTableKey.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             toWordList = TaskItem.ToTableWord.Split(',').ToList();
-            toKeyList = TaskItem.ToTableKey.Split(',').ToList();
+            toKeyList = TaskItem.ToTableKey.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             if (fromWordList != null)
                 BindListView(lvFromWord, fromWordList);
             if (fromKeyList != null)

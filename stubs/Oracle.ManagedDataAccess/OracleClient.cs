@@ -3,7 +3,8 @@
 // PostgreSQL stands in for the Oracle server. A stored procedure is called as a PostgreSQL
 // function by its parameter names; a RefCursor output parameter is left out, and the function's
 // own rows are the result. Oracle's to_date keeps the time of day, PostgreSQL's does not: to_date(
-// in a command's text goes on as to_timestamp(, which reads the same format.
+// in a command's text goes on as to_timestamp(, which reads the same format. A failed statement in
+// a transaction undoes only itself, as on Oracle: each runs behind a savepoint.
 using Npgsql;
 using System;
 using System.Collections;
@@ -147,9 +148,27 @@ namespace Oracle.ManagedDataAccess.Client
         public override void Cancel() => inner.Cancel();
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() => new OracleParameter(null, null);
-        public override int ExecuteNonQuery() => OracleException.Wrap(() => Bind().ExecuteNonQuery());
+        public override int ExecuteNonQuery() => OracleException.Wrap(() => Statement(() => Bind().ExecuteNonQuery()));
         public override object ExecuteScalar() => OracleException.Wrap(() => Bind().ExecuteScalar());
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => OracleException.Wrap(() => Bind().ExecuteReader(behavior));
+
+        private T Statement<T>(Func<T> call)
+        {
+            if (Transaction == null)
+                return call();
+            Transaction.Inner.Save("statement");
+            try
+            {
+                T result = call();
+                Transaction.Inner.Release("statement");
+                return result;
+            }
+            catch (PostgresException)
+            {
+                Transaction.Inner.Rollback("statement");
+                throw;
+            }
+        }
 
         /// <summary>
         /// Builds the Npgsql command: a procedure becomes "SELECT * FROM proc(name => @name, ...)"

@@ -1,4 +1,6 @@
 using DTE.AppCode;
+using MySql.Data.MySqlClient;
+using MySqlHelper = DTE.AppCode.MySqlHelper;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -129,9 +131,47 @@ namespace DTE.Tests
 
             var tips = Run(Task(1000, Target("1", ESqlType.Insert, "dst")));
 
+            // only the duplicate row is skipped; the rest of its batch is written
             Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
-            Assert.Equal("2,y,there", Rows("SELECT id, code, v FROM dst"));
+            Assert.Equal("1,y,甲;2,x,b'c;2,y,there", Rows("SELECT id, code, v FROM dst ORDER BY id, code"));
             Assert.Equal("1;1;1", Rows("SELECT flag FROM src ORDER BY id, code"));
+        }
+
+        [Fact]
+        public void Guids_null_numbers_and_date_Guid_or_null_keys_are_written_as_valid_SQL()
+        {
+            // CHAR(36) reads as a Guid, BIGINT as a long
+            TestDb.MySql("DROP TABLE IF EXISTS tsrc, tdst, tdst2",
+                "CREATE TABLE tsrc (id INT PRIMARY KEY, dt DATETIME, g CHAR(36), n BIGINT, flag INT DEFAULT 0)",
+                "CREATE TABLE tdst (id INT PRIMARY KEY, dt DATETIME, g CHAR(36), n BIGINT)",
+                "CREATE TABLE tdst2 (dt DATETIME, g CHAR(36), n BIGINT)",
+                "INSERT INTO tsrc (id, dt, g, n) VALUES (1, '2026-01-02 08:30:15', '6f9619ff-8b86-d011-b42d-00c04fc964ff', NULL), (2, NULL, '7f9619ff-8b86-d011-b42d-00c04fc964ff', 5)",
+                "INSERT INTO tdst2 VALUES ('2026-01-02 08:30:15', '6f9619ff-8b86-d011-b42d-00c04fc964ff', 9), (NULL, '7f9619ff-8b86-d011-b42d-00c04fc964ff', 9)");
+            var model = Task(1000, new TaskItem { ToLinkId = "1", ToSqlType = ESqlType.Insert, ToTable = "tdst", FromTableWord = "id,dt,g,n", ToTableWord = "id,dt,g,n", FromTableKey = "", ToTableKey = "" },
+                new TaskItem { ToLinkId = "1", ToSqlType = ESqlType.Update, ToTable = "tdst2", FromTableWord = "n", ToTableWord = "n", FromTableKey = "dt,g", ToTableKey = "dt,g" });
+            model.FromSql = "SELECT id, dt, g, n FROM tsrc WHERE flag = 0";
+            model.FromKey = "id";
+            model.FromReturnSql = "UPDATE tsrc SET flag = 1";
+
+            Assert.All(Run(model), t => Assert.True(t.Flag, t.Msg));
+            Assert.Equal("1,2026-01-02 08:30:15,6f9619ff-8b86-d011-b42d-00c04fc964ff,0;2,-,7f9619ff-8b86-d011-b42d-00c04fc964ff,5",
+                Rows("SELECT id, IFNULL(CAST(dt AS CHAR), '-'), g, n FROM tdst ORDER BY id"));
+            Assert.Equal("0;5", Rows("SELECT n FROM tdst2 ORDER BY g"));
+        }
+
+        [Fact]
+        public void The_parameter_overload_runs_a_SELECT_text_as_well_as_a_procedure()
+        {
+            TestDb.MySql("DROP PROCEDURE IF EXISTS src_v", "CREATE PROCEDURE src_v(IN p_id INT) SELECT v FROM src WHERE id = p_id ORDER BY code");
+            var access = new MySqlHelper(new LinkHelper().GetLinkStr(TestDb.Link("1", "MySQL")));
+            string msg = "";
+
+            DataTable text = access.ExecuteDataTable("SELECT v FROM src WHERE id = @id ORDER BY code", ref msg, new MySqlParameter("@id", 2));
+            DataTable proc = access.ExecuteDataTable("src_v", ref msg, new MySqlParameter("@p_id", 1));
+
+            Assert.Equal("", msg);
+            Assert.Equal(new object[] { "b'c", "d\\e" }, text.Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { "甲" }, proc.Rows.Cast<DataRow>().Select(r => r[0]));
         }
     }
 
@@ -149,7 +189,7 @@ namespace DTE.Tests
             TestDb.AddLink("3", "Oracle");
         }
 
-        private static List<KeyBoolMsg> Run()
+        private static List<KeyBoolMsg> Run(int transCount = 1)
         {
             var model = new TaskModel
             {
@@ -159,7 +199,7 @@ namespace DTE.Tests
                 FromSql = "SELECT id, code, v, dt FROM osrc WHERE flag = 0",
                 FromKey = "id,code",
                 FromReturnSql = "UPDATE osrc SET flag = flag + 1",
-                TransCount = 1,
+                TransCount = transCount,
                 Tasks = new List<TaskItem>
                 {
                     new TaskItem { ToLinkId = "3", ToSqlType = ESqlType.Insert, ToTable = "odst", FromTableWord = "id,code,v,dt", ToTableWord = "id,code,v,dt", FromTableKey = "id,code", ToTableKey = "id,code" }
@@ -185,7 +225,8 @@ namespace DTE.Tests
         {
             TestDb.Pg("INSERT INTO odst VALUES (1, 'x', 'there')");
 
-            var tips = Run();
+            // both rows in one batch: only the duplicate one is skipped
+            var tips = Run(2);
 
             Assert.All(tips, t => Assert.True(t.Flag, t.Msg));
             Assert.Equal(2, TestDb.PgTable("SELECT * FROM odst").Rows.Count);

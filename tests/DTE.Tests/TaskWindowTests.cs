@@ -79,15 +79,21 @@ namespace DTE.Tests
             });
         }
 
-        private void FillTarget(UcTaskItem item, string table)
+        private void FillTarget(UcTaskItem item, string table, bool keys = true)
         {
             Get<TextBox>(item, "txtToTable").Text = table;
             Pick("id", "v");
             Get<Button>(item, "btnAddFromWord").PerformClick();
-            Pick("id");
-            Get<Button>(item, "btnAddFromKey").PerformClick();
             Pick("id", "v");
             Get<Button>(item, "btnAddToWord").PerformClick();
+            if (keys)
+                AddKeys(item);
+        }
+
+        private void AddKeys(UcTaskItem item)
+        {
+            Pick("id");
+            Get<Button>(item, "btnAddFromKey").PerformClick();
             Pick("id");
             Get<Button>(item, "btnAddToKey").PerformClick();
         }
@@ -191,7 +197,7 @@ namespace DTE.Tests
                 Get<TextBox>(f, "txtTransCount").Text = "500";
                 Get<Button>(f, "btnAddItem").PerformClick();
                 var items = Get<List<UcTaskItem>>(f, "taskItems");
-                FillTarget(items[0], "wdst");
+                FillTarget(items[0], "wdst", false);
                 FillTarget(items[1], "wdst2");
                 Get<Button>(f, "btnSave").PerformClick();
             });
@@ -200,7 +206,7 @@ namespace DTE.Tests
             // a new task takes the next numeric id
             var added = new TaskHelper().GetTaskList().Single(t => t.TaskId == "6");
             Assert.Equal("新任务:1:MySQL1:30:500", $"{added.TaskName}:{added.FromLinkId}:{added.FromLinkName}:{added.TimerInterval}:{added.TransCount}");
-            Assert.Equal(new[] { "wdst:Insert:id,v:id,v:id:id", "wdst2:Insert:id,v:id,v:id:id" },
+            Assert.Equal(new[] { "wdst:Insert:id,v:id,v::", "wdst2:Insert:id,v:id,v:id:id" },
                 added.Tasks.Select(t => $"{t.ToTable}:{t.ToSqlType}:{t.FromTableWord}:{t.ToTableWord}:{t.FromTableKey}:{t.ToTableKey}"));
             var grid = Get<DataGridView>(form, "dgvMain");
             Assert.Equal(2, grid.Rows.Count);
@@ -210,12 +216,14 @@ namespace DTE.Tests
             {
                 Get<TextBox>(f, "txtTaskName").Text = "改名";
                 Get<Button>(f, "btnRemoveItem").PerformClick();
+                // the target saved without keys gets its first ones
+                AddKeys(Get<List<UcTaskItem>>(f, "taskItems")[0]);
                 Get<Button>(f, "btnSave").PerformClick();
             });
             Click(form, "tsbTaskUpdate");
             var updated = new TaskHelper().GetTaskList().Single(t => t.TaskId == "6");
             Assert.Equal("改名", updated.TaskName);
-            Assert.Equal("wdst", updated.Tasks.Single().ToTable);
+            Assert.Equal("wdst:id:id", string.Join(",", updated.Tasks.Select(t => $"{t.ToTable}:{t.FromTableKey}:{t.ToTableKey}")));
 
             grid.CurrentCell = grid[0, 1];
             ui.On<FrmPassword>(p =>
@@ -280,6 +288,9 @@ namespace DTE.Tests
         {
             TestDb.AddLink("1", "MySQL");
             StoredTask("1", ETimerType.Interval, 60, "99");
+            string otherLog = Path.Combine(Dir, "Log", "Error", "ID10_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(otherLog));
+            File.WriteAllText(otherLog, "任务10的错误");
             var form = ShowWindow();
 
             Click(form, "tsbStart");
@@ -296,6 +307,7 @@ namespace DTE.Tests
             Get<Button>(form, "btnClearAll").PerformClick();
             Assert.Equal("", text.Text);
             Assert.Empty(Directory.GetFiles(Path.Combine(Dir, "Log", "Error"), "ID1_*"));
+            Assert.True(File.Exists(otherLog));
             Ui.Pump(1200);
             Assert.Equal(0, panel.Error);
         }
@@ -305,20 +317,35 @@ namespace DTE.Tests
         {
             TestDb.AddLink("1", "MySQL");
             StoredTask("1", ETimerType.Interval, 100, "1");
+            var daily = StoredTask("2", ETimerType.Hour, 0, "1");
+            daily.TimerHour = DateTime.Now.AddHours(2).ToString("H:mm");
+            new TaskHelper().Update(daily);
             var form = ShowWindow();
             Click(form, "tsbStart");
             var panel = (UcTaskDetails)Get<TabPage>(form, "tabPage1").Controls.Find("ID1", false).Single();
             Assert.True(Ui.WaitFor(() => !string.IsNullOrEmpty(panel.DoTime)));
             var before = Get<QuartzServer>(form, "quartzServer").Scheduler;
+            var tips = Get<IDictionary<string, TaskTips>>(form, "ucDicErrJs");
 
             // the last run seen ten minutes ago is past twice the interval
-            Get<Dictionary<string, TaskTips>>(form, "ucDicErrJs")["ID1"].DoTime = DateTime.Now.AddMinutes(-10).ToString("yyyy-MM-dd HH:mm:ss.fff");
+            tips["ID1"].DoTime = DateTime.Now.AddMinutes(-10).ToString("yyyy-MM-dd HH:mm:ss.fff");
             Ui.SetField(form, "checkStateLastTime", 2);
 
             Assert.True(Ui.WaitFor(() => before.IsShutdown && Get<QuartzServer>(form, "quartzServer").Scheduler.IsStarted));
             Assert.NotSame(before, Get<QuartzServer>(form, "quartzServer").Scheduler);
             Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(Dir, "Log", "Error", "ID1_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt"))));
             Assert.Contains("检测到进程运行停止", File.ReadAllText(Path.Combine(Dir, "Log", "Error", "ID1_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+
+            // a daily task last run a day ago restarts once, not again at each check until its hour
+            Assert.True(Ui.WaitFor(() => DateTime.Parse(panel.DoTime) > DateTime.Now.AddMinutes(-1)));
+            var second = Get<QuartzServer>(form, "quartzServer").Scheduler;
+            tips["ID2"].DoTime = DateTime.Now.AddHours(-26).ToString("yyyy-MM-dd HH:mm:ss.fff");
+            Ui.SetField(form, "checkStateLastTime", 2);
+            Assert.True(Ui.WaitFor(() => second.IsShutdown && Get<QuartzServer>(form, "quartzServer").Scheduler.IsStarted));
+            var third = Get<QuartzServer>(form, "quartzServer").Scheduler;
+            Ui.SetField(form, "checkStateLastTime", 2);
+            Ui.Pump(3000);
+            Assert.Same(third, Get<QuartzServer>(form, "quartzServer").Scheduler);
         }
 
         [Fact]
