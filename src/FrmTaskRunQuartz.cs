@@ -93,7 +93,7 @@ namespace DTE
                     value = 10;
                     tstxtValue.Text = value.ToString();
                 }
-                Ini.Writue("Set", "Interval", value.ToString());
+                Ini.WriteValue("Set", "Interval", value.ToString());
                 var tasks = GetTaskWithState().Where(d => d.isRun).ToList();
                 if (tasks == null || tasks.Count == 0)
                 {
@@ -491,7 +491,7 @@ namespace DTE
         {
             isAutoRun = !isAutoRun;
             tsbAutoRun.Text = isAutoRun ? "已开启自动运行" : "已关闭自动运行";
-            Ini.Writue("Set", "AutoRun", isAutoRun.ToString());
+            Ini.WriteValue("Set", "AutoRun", isAutoRun.ToString());
         }
         #endregion
 
@@ -581,7 +581,7 @@ namespace DTE
                 // next start, because start reads the run flags again from that file.
                 string id = dgvMain.Rows[e.RowIndex].Cells[this.dgvcId.Name].Value.ToString();
                 bool isChecked = Convert.ToBoolean(dgvMain.Rows[e.RowIndex].Cells[this.dgvcState.Name].Value ?? "false");
-                iniTaskState.Writue("IsRun", id, (!isChecked).ToString());
+                iniTaskState.WriteValue("IsRun", id, (!isChecked).ToString());
                 dgvMain.Rows[e.RowIndex].Cells[this.dgvcState.Name].Value = !isChecked;
             }
             dgvMain.EndEdit();
@@ -590,7 +590,7 @@ namespace DTE
 
         private void tiCheckState_Tick(object sender, EventArgs e)
         {
-            this.tslHour.Text = DateTime.Now.ToString("HH:mm:ss") + "——" + OracleHelper.Vs.Count;
+            this.tslHour.Text = DateTime.Now.ToString("HH:mm:ss") + "——" + OracleHelper.OpenConnectionIds.Count;
             if (!isOn)
             {
                 return;

@@ -13,17 +13,17 @@ namespace DTE.AppCode
         }
         public static string getPwd()
         {
-            Ini Ini = new Ini(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "cb_habit.ini"));
-            var jm= Ini.ReadValue("setting", "is_jm");
-            var pwd = Ini.ReadValue("setting", "pwd");
+            Ini ini = new Ini(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ini", "cb_habit.ini"));
+            var jm = ini.ReadValue("setting", "is_jm");
+            var pwd = ini.ReadValue("setting", "pwd");
             if (jm == "是")
             {
                 return decode(pwd);
             }
             else
             {
-                Ini.Writue("setting", "is_jm", "是");
-                Ini.Writue("setting", "pwd",encode( pwd));
+                ini.WriteValue("setting", "is_jm", "是");
+                ini.WriteValue("setting", "pwd", encode(pwd));
                 return pwd;
             }
         }

@@ -34,7 +34,7 @@ namespace DTE.AppCode
         /// <summary>
         /// 写INI文件
         /// </summary>
-        public void Writue(string section, string key, string value)
+        public void WriteValue(string section, string key, string value)
         {
             WritePrivateProfileString(section, key, value, this.sPath);
         }

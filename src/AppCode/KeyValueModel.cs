@@ -67,12 +67,9 @@ namespace DTE.AppCode
             Flag = flag;
         }
     }
-}
-namespace DTE.AppCode
-{
+
     /// <summary>
-    /// Key names the error log file (Key_yyyy-MM-dd.txt), so it must be legal in a file name and
-    /// must not contain '_', or LogHelper.Delete cannot parse the date.
+    /// Key names the error log file (Key_yyyy-MM-dd.txt), so it must be legal in a file name.
     /// </summary>
     public class TaskKeyModel
     {

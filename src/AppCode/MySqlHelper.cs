@@ -12,9 +12,9 @@ namespace DTE.AppCode
     public class MySqlHelper : IDbAccess
     {
         private readonly string connectionString;
-        public MySqlHelper(string strConnec)
+        public MySqlHelper(string connectionString)
         {
-            this.connectionString = strConnec;
+            this.connectionString = connectionString;
         }
         public string WhereStr { get; set; }
         public TaskLockData TaskLock { get; set; }
@@ -69,11 +69,10 @@ namespace DTE.AppCode
                             cmd.CommandText = item;
                             try
                             {
-                                int num = cmd.ExecuteNonQuery();
                                 // Any statement that touches zero rows turns the whole batch into a
                                 // rollback, even if later statements affect rows; all statements still
                                 // run first.
-                                isSuccess &= num > 0;
+                                isSuccess &= cmd.ExecuteNonQuery() > 0;
                             }
                             catch (MySqlException ex) when (ex.Number == 1062)
                             {
@@ -193,7 +192,7 @@ namespace DTE.AppCode
                 {
                     msg += LinkName + " " + WhereStr + " ExecuteDataTable:" + exc.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteDataTable:执行MySQL", exc);
-                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:MySQL出错语句", string.Join("\r\n", cmdText));
+                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:MySQL出错语句", cmdText);
                     return null;
                 }
                 finally
@@ -243,7 +242,7 @@ namespace DTE.AppCode
                 {
                     msg += LinkName + " " + WhereStr + " ExecuteDataTable:" + exc.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteDataTable:执行MySQL", exc);
-                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:MySQL出错语句", string.Join("\r\n", cmdText));
+                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:MySQL出错语句", cmdText);
                     return null;
                 }
                 finally
@@ -260,7 +259,7 @@ namespace DTE.AppCode
         /// <summary>
         /// Unlike the batch method, an error replaces msg instead of appending, and is not logged.
         /// </summary>
-        public void ExecuteNonQuery(string Proc, ref string msg, params DbParameter[] parameters)
+        public void ExecuteNonQuery(string proc, ref string msg, params DbParameter[] parameters)
         {
             using (MySqlCommand cmd = new MySqlCommand())
             {
@@ -273,7 +272,7 @@ namespace DTE.AppCode
                     {
                         conn.Open();
                     }
-                    this.PrepareCommand(cmd, conn, null, CommandType.StoredProcedure, Proc, parameters);
+                    this.PrepareCommand(cmd, conn, null, CommandType.StoredProcedure, proc, parameters);
                     cmd.ExecuteNonQuery();
                 }
                 catch (MySqlException exc)

@@ -19,12 +19,12 @@ namespace DTE.AppCode
         /// Shared across all instances and threads; holds an id for each connection opened by the
         /// second Open in ExecuteNonQuery, and the id is removed in finally.
         /// </summary>
-        public static List<string> Vs = new List<string>();
+        public static List<string> OpenConnectionIds = new List<string>();
 
         //连接字符串
-        public OracleHelper(string str)
+        public OracleHelper(string connectionString)
         {
-            this.GetConnectionString = str;
+            this.GetConnectionString = connectionString;
         }
         public string GetConnectionString { get; set; } 
         //获取连接
@@ -77,11 +77,11 @@ namespace DTE.AppCode
                 {
                     try
                     {
-                        // Vs counts the open connections shown in the main window's clock label.
+                        // OpenConnectionIds counts the open connections shown in the main window's clock label.
                         if (conn.State != ConnectionState.Open)
                         {
                             conn.Open();
-                            Vs.Add(guid);
+                            OpenConnectionIds.Add(guid);
                         }
                         OracleTransaction trans = conn.BeginTransaction();
                         cmd.Connection = conn;
@@ -98,9 +98,8 @@ namespace DTE.AppCode
                                 cmd.CommandTimeout = 60;
                                 try
                                 {
-                                    int num = cmd.ExecuteNonQuery();
                                     // A zero row count on any statement rolls back the whole batch.
-                                    isSuccess &= num > 0;
+                                    isSuccess &= cmd.ExecuteNonQuery() > 0;
                                 }
                                 catch (OracleException ex) when (ex.Number == 1)
                                 {
@@ -170,7 +169,7 @@ namespace DTE.AppCode
                         {
                             conn.Close();
                             conn.Dispose();
-                            Vs.Remove(guid);
+                            OpenConnectionIds.Remove(guid);
                         }
                         // Checked after Dispose, so the state is read on a closed connection.
                         if (conn != null)
@@ -205,7 +204,7 @@ namespace DTE.AppCode
         /// <returns>结果集</returns>
         public DataSet ExecuteDataSet(string cmdText, CommandType cmdType, ref string msg, params OracleParameter[] commandParameters)
         {
-            System.Data.DataSet ds = null;
+            DataSet ds = null;
             OracleConnection conn = null;
             OracleCommand cmd = new OracleCommand();
             try
@@ -318,7 +317,7 @@ namespace DTE.AppCode
                 OracleConnection sqlConnect = new OracleConnection(GetConnectionString);
                 try
                 {
-                    using (OracleDataAdapter cusDataAdapter = new OracleDataAdapter())
+                    using (OracleDataAdapter dataAdapter = new OracleDataAdapter())
                     {
                         try
                         {
@@ -345,9 +344,9 @@ namespace DTE.AppCode
                             LogHelper.WriteTips($"{LinkName} {WhereStr} PrepareCommand:Oracle出错语句", cmdText);
                             throw ex;
                         }
-                        cusDataAdapter.SelectCommand = cmd;
+                        dataAdapter.SelectCommand = cmd;
                         DataTable table = new DataTable();
-                        cusDataAdapter.Fill(table);
+                        dataAdapter.Fill(table);
                         return table;
                     }
                 }
@@ -355,7 +354,7 @@ namespace DTE.AppCode
                 {
                     msg += LinkName + " " + WhereStr + " ExecuteDataTable:" + exc.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteDataTable:执行SQL", exc);
-                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:SQL出错语句", string.Join("\r\n", cmdText));
+                    LogHelper.WriteTips($"{LinkName} {WhereStr} ExecuteDataTable:SQL出错语句", cmdText);
                     return null;
                 }
                 finally
@@ -373,7 +372,7 @@ namespace DTE.AppCode
         /// Error messages replace msg instead of appending, and preparation errors are already
         /// appended and logged by PrepareCommand before this overwrite.
         /// </summary>
-        public void ExecuteNonQuery(string Proc, ref string msg, params DbParameter[] parameters)
+        public void ExecuteNonQuery(string proc, ref string msg, params DbParameter[] parameters)
         {
             using (OracleCommand cmd = new OracleCommand())
             {
@@ -384,7 +383,7 @@ namespace DTE.AppCode
                     {
                         conn.Open();
                     }
-                    this.PrepareCommand(cmd, conn, CommandType.StoredProcedure, Proc, parameters, ref msg);
+                    this.PrepareCommand(cmd, conn, CommandType.StoredProcedure, proc, parameters, ref msg);
                     cmd.ExecuteNonQuery();
                 }
                 catch (OracleException exc)

@@ -1,5 +1,3 @@
-using Newtonsoft.Json;
-using Quartz.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -46,7 +44,7 @@ namespace DTE.AppCode
         {
             using (SqlCommand cmd = new SqlCommand())
             {
-                bool flag = true;
+                bool isSuccess = true;
 
                 //定义连接
                 SqlConnection conn = new SqlConnection(connectionString);
@@ -68,8 +66,8 @@ namespace DTE.AppCode
                             cmd.CommandText = sqlappendstr;
                             try
                             {
-                                int k = cmd.ExecuteNonQuery();//返回受影响的行数，用于判断插入是否成功
-                                flag &= k > 0;//当k小于等于0时，则不成功
+                                //受影响的行数小于等于0时，则不成功
+                                isSuccess &= cmd.ExecuteNonQuery() > 0;
                             }
                             catch (SqlException ex) when (ex.Number == 2601 || ex.Number == 2627)
                             {
@@ -80,7 +78,7 @@ namespace DTE.AppCode
                             }
                         }
                         //所有的语句执行完成才确认执行，否则就回滚
-                        if (flag)
+                        if (isSuccess)
                         {
                             Action?.Invoke();
                             if (!TaskLock.IsSuccess)
@@ -89,7 +87,7 @@ namespace DTE.AppCode
                                 TaskLock.Msg += LinkName + " " + WhereStr + " 回写失败，数据已回滚";
                                 LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " 执行SQL", new Exception("回写失败，数据已回滚"));
                                 LogHelper.WriteTips(LinkName + " " + WhereStr + " SQL回滚语句", string.Join("\r\n", CmdTextList));
-                                flag = false;
+                                isSuccess = false;
                             }
                             else
                             {
@@ -102,7 +100,7 @@ namespace DTE.AppCode
                             TaskLock.Msg += LinkName + " " + WhereStr + " 受影响行数是0，数据已回滚";
                             LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " 执行SQL", new Exception("回写失败，数据已回滚"));
                             LogHelper.WriteTips(LinkName + " " + WhereStr + " SQL回滚语句", string.Join("\r\n", CmdTextList));
-                            flag = false;
+                            isSuccess = false;
                         }
                     }
                     catch (SqlException ex)
@@ -112,7 +110,7 @@ namespace DTE.AppCode
                         TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
                         LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
                         LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                        flag = false;
+                        isSuccess = false;
                     }
                     catch (Exception ex)
                     {
@@ -121,20 +119,20 @@ namespace DTE.AppCode
                         TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
                         LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
                         LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteNonQuery:SQL出错语句", string.Join("\r\n", CmdTextList));
-                        flag = false;
+                        isSuccess = false;
                     }
                 }
                 catch (SqlException ex)
                 {
                     TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                    flag = false;
+                    isSuccess = false;
                 }
                 catch (Exception ex)
                 {
                     TaskLock.Msg += LinkName + " " + WhereStr + " ExecuteNonQuery执行SQL:" + ex.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteNonQuery:执行SQL", ex);
-                    flag = false;
+                    isSuccess = false;
                 }
                 finally
                 {
@@ -145,7 +143,7 @@ namespace DTE.AppCode
                     conn.Dispose();
                     conn = null;
                 }
-                TaskLock.IsSuccess = flag;
+                TaskLock.IsSuccess = isSuccess;
             }
         }
 
@@ -205,7 +203,7 @@ namespace DTE.AppCode
                 {
                     msg += LinkName + " " + WhereStr + " ExecuteDataTable:" + ex.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteDataTable:执行SQL", ex);
-                    LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteDataTable:SQL出错语句", string.Join("\r\n", cmdText));
+                    LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteDataTable:SQL出错语句", cmdText);
                     return null;
                 }
                 finally
@@ -239,7 +237,7 @@ namespace DTE.AppCode
 
                     msg += LinkName + " " + WhereStr + " ExecuteDataTable:" + ex.Message;
                     LogHelper.WriteErrorMsg(LinkName + " " + WhereStr + " ExecuteDataTable:执行SQL", ex);
-                    LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteDataTable:SQL出错语句", string.Join("\r\n", cmdText));
+                    LogHelper.WriteTips(LinkName + " " + WhereStr + " ExecuteDataTable:SQL出错语句", cmdText);
                     return null;
                 }
                 finally
@@ -255,9 +253,9 @@ namespace DTE.AppCode
         /// <summary>
         /// 数据库相关语句
         /// </summary>
-        /// <param name="Proc"></param>
+        /// <param name="proc"></param>
         /// <param name="parameters"></param>
-        public void ExecuteNonQuery(string Proc, ref string msg, params DbParameter[] parameters)
+        public void ExecuteNonQuery(string proc, ref string msg, params DbParameter[] parameters)
         {
             using (SqlCommand command = new SqlCommand())
             {
@@ -267,14 +265,12 @@ namespace DTE.AppCode
                     if (connection.State != ConnectionState.Open)
                         connection.Open();
 
-                    PrepareCommand(command, connection, null, CommandType.StoredProcedure, Proc, parameters);
+                    PrepareCommand(command, connection, null, CommandType.StoredProcedure, proc, parameters);
                     command.ExecuteNonQuery();
-                    return;
                 }
                 catch (SqlException ex)
                 {
                     msg = LinkName + " ExecuteNonQuery执行SQL:" + ex.Message;
-                    return;
                 }
                 finally
                 {

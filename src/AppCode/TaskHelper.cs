@@ -17,7 +17,7 @@ namespace DTE.AppCode
 
         private string GetFileName(TaskModel model)
         {
-            return Path.Combine(filePath,$"{fileKeyName}" + "_" + model.TaskId + "_" + model.TaskName);
+            return Path.Combine(filePath, fileKeyName + "_" + model.TaskId + "_" + model.TaskName);
         }
         /// <summary>
         /// 获取任务列表
@@ -52,7 +52,7 @@ namespace DTE.AppCode
                         LogHelper.WriteErrorMsg("查询任务" + fileInfo.Name, ex);
                     }
                 }
-                return list.OrderBy((TaskModel d) => int.Parse(d.TaskId)).ToList();
+                return list.OrderBy(d => int.Parse(d.TaskId)).ToList();
             }
             catch (Exception ex)
             {
@@ -68,13 +68,13 @@ namespace DTE.AppCode
         {
             try
             {
-                if (!System.IO.Directory.Exists(filePath))
+                if (!Directory.Exists(filePath))
                 {
-                    System.IO.Directory.CreateDirectory(filePath);
+                    Directory.CreateDirectory(filePath);
                 }
                 var filename = GetFileName(model);
                 string wj = JsonConvert.SerializeObject(model);
-                File.WriteAllText(filename, wj, System.Text.Encoding.UTF8);
+                File.WriteAllText(filename, wj, Encoding.UTF8);
             }
             catch (Exception ex)
             {
@@ -83,31 +83,31 @@ namespace DTE.AppCode
             }
         }
 
-        // <param name="model">配置数据</param>
+        /// <param name="model">配置数据</param>
         public void Update(TaskModel model)
         {
             try
             {
-                if (!System.IO.Directory.Exists(filePath))
+                if (!Directory.Exists(filePath))
                 {
-                    System.IO.Directory.CreateDirectory(filePath);
+                    Directory.CreateDirectory(filePath);
                 }
                 DirectoryInfo directoryInfo = new DirectoryInfo(filePath);
-                foreach (FileInfo fileInfo3 in directoryInfo.GetFiles("Incantation_" + model.TaskId + "_*.*"))
-                {
-                    fileInfo3.Delete();
-                }
-                foreach (FileInfo fileInfo in directoryInfo.GetFiles($"{fileKeyName}" + model.TaskId + "*.*"))
+                foreach (FileInfo fileInfo in directoryInfo.GetFiles(fileKeyName + "_" + model.TaskId + "_*.*"))
                 {
                     fileInfo.Delete();
                 }
-                foreach (FileInfo fileInfo2 in directoryInfo.GetFiles($"{fileKeyName}" + model.TaskName + model.TaskId + "*.*"))
+                foreach (FileInfo fileInfo in directoryInfo.GetFiles(fileKeyName + model.TaskId + "*.*"))
                 {
-                    fileInfo2.Delete();
+                    fileInfo.Delete();
+                }
+                foreach (FileInfo fileInfo in directoryInfo.GetFiles(fileKeyName + model.TaskName + model.TaskId + "*.*"))
+                {
+                    fileInfo.Delete();
                 }
                 var filename = GetFileName(model);
                 string wj = JsonConvert.SerializeObject(model);
-                File.WriteAllText(filename, wj, System.Text.Encoding.UTF8);
+                File.WriteAllText(filename, wj, Encoding.UTF8);
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace DTE.AppCode
                     Directory.CreateDirectory(deletePath);
                 }
                 string fileName = GetFileName(model);
-                string newfileName = Path.Combine(deletePath, $"{fileKeyName}_ " + model.TaskId + " _" + model.TaskName);
+                string newfileName = Path.Combine(deletePath, fileKeyName + "_ " + model.TaskId + " _" + model.TaskName);
                 if (File.Exists(newfileName))
                 {
                     File.Delete(newfileName);

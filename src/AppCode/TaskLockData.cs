@@ -1,7 +1,3 @@
-using Newtonsoft.Json;
-using Quartz.Util;
-using System.Windows.Forms;
-
 namespace DTE.AppCode
 {
     public class TaskLockData

@@ -1,5 +1,4 @@
 using Quartz;
-using Quartz.Util;
 using System;
 using System.Threading.Tasks;
 
@@ -17,7 +16,7 @@ namespace DTE.AppCode
         /// <param name="context"></param>
         public Task Execute(IJobExecutionContext context)
         {
-            string guid = (context.JobDetail.JobDataMap as StringKeyDirtyFlagMap).GetString("guid");
+            string guid = context.JobDetail.JobDataMap.GetString("guid");
             try
             {
                 if (AutoRunList.TaskQueue.ContainsKey(guid))
@@ -31,11 +30,11 @@ namespace DTE.AppCode
             }
             catch (Exception ex)
             {
-                JobExecutionException e2 = new JobExecutionException(ex);
-                e2.RefireImmediately = true;
-                TaskKeyModel msgmodel = new TaskKeyModel(guid, new KeyBoolMsg() { WhereStr = "", Flag = false, Key = "任务级错误", Msg = e2.Message });
+                JobExecutionException jobException = new JobExecutionException(ex);
+                jobException.RefireImmediately = true;
+                TaskKeyModel msgmodel = new TaskKeyModel(guid, new KeyBoolMsg() { WhereStr = "", Flag = false, Key = "任务级错误", Msg = jobException.Message });
                 LogHelper.WriteModel(msgmodel);
-                throw e2;
+                throw jobException;
             }
             return Task.CompletedTask;
         }

@@ -75,16 +75,16 @@ namespace DTE.DiaoDuQianZhi
             }
 
             Ini ini = new Ini(iniPath);
-            ini.Writue(Section, "Text", this.txtText.Text.Trim());
-            ini.Writue(Section, "ToLinkId", this.cmbToLink.SelectedValue.ToString());
-            ini.Writue(Section, "proc", this.txtProc.Text.Trim());
-            ini.Writue(Section, "searchType", this.txtSearchType.Text.Trim());
-            ini.Writue(Section, "runType", this.txtRunType.Text.Trim());
-            ini.Writue(Section, "showMxType", this.txtShowMxType.Text.Trim());
-            ini.Writue(Section, "showErrType", this.txtShowErrType.Text.Trim());
-            ini.Writue(Section, "setManualType", this.txtSetManualType.Text.Trim());
-            ini.Writue(Section, "tiRunInterval", this.txtRunInterval.Text.Trim());
-            ini.Writue(Section, "tiRefreshInterval", this.txtRefreshInterval.Text.Trim());
+            ini.WriteValue(Section, "Text", this.txtText.Text.Trim());
+            ini.WriteValue(Section, "ToLinkId", this.cmbToLink.SelectedValue.ToString());
+            ini.WriteValue(Section, "proc", this.txtProc.Text.Trim());
+            ini.WriteValue(Section, "searchType", this.txtSearchType.Text.Trim());
+            ini.WriteValue(Section, "runType", this.txtRunType.Text.Trim());
+            ini.WriteValue(Section, "showMxType", this.txtShowMxType.Text.Trim());
+            ini.WriteValue(Section, "showErrType", this.txtShowErrType.Text.Trim());
+            ini.WriteValue(Section, "setManualType", this.txtSetManualType.Text.Trim());
+            ini.WriteValue(Section, "tiRunInterval", this.txtRunInterval.Text.Trim());
+            ini.WriteValue(Section, "tiRefreshInterval", this.txtRefreshInterval.Text.Trim());
 
             this.DialogResult = DialogResult.OK;
         }

@@ -69,7 +69,7 @@ namespace DTE.Tests
             var ini = new Ini(SettingsFile);
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
             foreach (var kv in new[] { "Text=调度测试", "ToLinkId=1", "proc=dd_proc", "searchType=list", "runType=run", "showMxType=mx", "showErrType=err", "setManualType=manual", "tiRunInterval=" + runInterval, "tiRefreshInterval=" + refreshInterval })
-                ini.Writue("UcItem1", kv.Split('=')[0], kv.Split('=')[1]);
+                ini.WriteValue("UcItem1", kv.Split('=')[0], kv.Split('=')[1]);
             Show();
         }
 

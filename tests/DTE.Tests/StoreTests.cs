@@ -73,11 +73,11 @@ namespace DTE.Tests
             var ini = new Ini(Path.Combine(Dir, "set.ini"));
             Assert.Equal("", ini.ReadValue("Set", "Interval"));
 
-            ini.Writue("Set", "Interval", "30");
-            ini.Writue("Set", "Title", "数据互传");
-            ini.Writue("Other", "Interval", "5");
-            ini.Writue("Set", "Interval", "40");
-            ini.Writue("Set", "Long", new string('x', 300));
+            ini.WriteValue("Set", "Interval", "30");
+            ini.WriteValue("Set", "Title", "数据互传");
+            ini.WriteValue("Other", "Interval", "5");
+            ini.WriteValue("Set", "Interval", "40");
+            ini.WriteValue("Set", "Long", new string('x', 300));
             Assert.Equal("40", ini.ReadValue("Set", "Interval"));
             Assert.Equal("数据互传", ini.ReadValue("Set", "Title"));
             Assert.Equal("5", ini.ReadValue("Other", "Interval"));

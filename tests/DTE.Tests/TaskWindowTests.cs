@@ -102,8 +102,8 @@ namespace DTE.Tests
         public void The_start_refuses_without_a_licence_server()
         {
             var set = new Ini(Path.Combine(Dir, "set.ini"));
-            set.Writue("RegisiterIp", "IP", "127.0.0.1");
-            set.Writue("RegisiterIp", "Port", "1");
+            set.WriteValue("RegisiterIp", "IP", "127.0.0.1");
+            set.WriteValue("RegisiterIp", "Port", "1");
 
             typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null);
 
