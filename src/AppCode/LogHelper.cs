@@ -7,7 +7,7 @@ namespace DTE.AppCode
 {
     public class LogHelper
     {
-        private static readonly object obj = new object();
+        private static readonly object fileLock = new object();
         private static ConcurrentQueue<string> MsgQueue = new ConcurrentQueue<string>();
         private static ConcurrentQueue<string> TipsQueue = new ConcurrentQueue<string>();
         private static ConcurrentQueue<TaskKeyModel> ModelQueue = new ConcurrentQueue<TaskKeyModel>();
@@ -16,9 +16,9 @@ namespace DTE.AppCode
         /// <summary>
         /// 写Log计时器
         /// </summary>
-        private static System.Threading.Timer timer1 = new Timer(WriteLogMsg, null, 0, 50);
-        private static System.Threading.Timer timer2 = new Timer(WriteLogTips, null, 0, 50);
-        private static System.Threading.Timer timer3 = new Timer(WriteLogModel, null, 0, 50);
+        private static Timer msgTimer = new Timer(WriteLogMsg, null, 0, 50);
+        private static Timer tipsTimer = new Timer(WriteLogTips, null, 0, 50);
+        private static Timer modelTimer = new Timer(WriteLogModel, null, 0, 50);
         private static int flagError = 0;
         private static int flagTips = 0;
         private static int flagModel = 0;
@@ -45,7 +45,7 @@ namespace DTE.AppCode
                     path = Path.Combine(path, DateTime.Now.ToString("yyyy-MM-dd HH") + ".txt");
                     // The same lock guards all three writers, so writing to one file never
                     // overlaps writing to another.
-                    lock (obj)
+                    lock (fileLock)
                     {
                         FileStream fileStream = new FileStream(path, FileMode.Append);
                         StreamWriter streamWriter = new StreamWriter(fileStream);
@@ -77,7 +77,7 @@ namespace DTE.AppCode
                     if (!Directory.Exists(path))
                         Directory.CreateDirectory(path);
                     path = Path.Combine(path, DateTime.Now.ToString("yyyy-MM-dd HH") + ".txt");
-                    lock (obj)
+                    lock (fileLock)
                     {
                         FileStream fileStream = new FileStream(path, FileMode.Append);
                         StreamWriter streamWriter = new StreamWriter(fileStream);
@@ -107,9 +107,9 @@ namespace DTE.AppCode
                     if (!Directory.Exists(path))
                         Directory.CreateDirectory(path);
                     // The Error folder gets one file per task key per day. Delete takes the date
-                    // from the text after '_'.
+                    // from the text after the last '_'.
                     path = Path.Combine(path, item.Key + "_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
-                    lock (obj)
+                    lock (fileLock)
                     {
                         FileStream fileStream = new FileStream(path, FileMode.Append);
                         StreamWriter streamWriter = new StreamWriter(fileStream);

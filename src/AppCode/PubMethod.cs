@@ -12,20 +12,19 @@ namespace DTE.AppCode
         {
             try
             {
-                if (dtFildlist == null || dtFildlist.Rows.Count == 0)
+                if (dtFieldList == null || dtFieldList.Rows.Count == 0)
                 {
                     return;
                 }
-                DataRow[] dr;
-                dr = dtFildlist.Select("fdname = '" + (str ?? "").Replace("'", "''") + "'");
+                DataRow[] dr = dtFieldList.Select("fdname = '" + (str ?? "").Replace("'", "''") + "'");
                 if (dr.Length > 0)
                 {
                     str = dr[0][1].ToString().Trim();
                 }
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                MessageShow.ShowWarn("表格标题汉化DoStr:" + E.Message);
+                MessageShow.ShowWarn("表格标题汉化DoStr:" + ex.Message);
             }
         }
         //title分割 返回width
@@ -44,12 +43,11 @@ namespace DTE.AppCode
             }
             try
             {
-                string[] temp = str.Split('《');
-                if (temp.Length > 1)
+                string[] parts = str.Split('《');
+                if (parts.Length > 1)
                 {
-                    string numStr = temp[1].ToString().Trim();
-                    Regex r = new Regex(@"^(-|\+)?\d+$");
-                    if (r.IsMatch(numStr))
+                    string numStr = parts[1].Trim();
+                    if (Regex.IsMatch(numStr, @"^(-|\+)?\d+$"))
                     {
                         // A signed string of digits that overflows int throws here and is
                         // rethrown.
@@ -60,7 +58,7 @@ namespace DTE.AppCode
                         }
                     }
                 }
-                str = temp[0].ToString().Trim();
+                str = parts[0].Trim();
                 return width;
             }
             catch (Exception ex)
@@ -69,9 +67,9 @@ namespace DTE.AppCode
             }
         }
 
-        public DataTable dtFildlist = new DataTable();
+        public DataTable dtFieldList = new DataTable();
 
-        public void DoDataGridView(DataTable dtList, ref DataGridView dtNew, ref string msg)
+        public void DoDataGridView(DataTable dtList, ref DataGridView dgvNew, ref string msg)
         {
             try
             {
@@ -81,8 +79,8 @@ namespace DTE.AppCode
                     return;
                 }
 
-                dtNew.Columns.Clear();
-                dtNew.BeginInit();
+                dgvNew.Columns.Clear();
+                dgvNew.BeginInit();
                 // This pass discards its results; only a throw from HedSplit would show up, as a
                 // warning from the outer catch.
                 for (int i = 0; i < dtList.Columns.Count; i++)
@@ -91,19 +89,17 @@ namespace DTE.AppCode
                     HedSplit(ref hedstr);
                 }
 
-                DataGridViewColumn[] columns;
-
-                columns = new DataGridViewColumn[dtList.Columns.Count];
+                DataGridViewColumn[] columns = new DataGridViewColumn[dtList.Columns.Count];
                 for (int i = 0; i < dtList.Columns.Count; i++)
                 {
-                    string oldhedstr = dtList.Columns[i].ColumnName.Trim();
-                    string title = oldhedstr;
-                    int width = HedSplit(ref oldhedstr);
-                    string eglishhedstr = oldhedstr;
-                    DoStr(ref oldhedstr);
+                    string hedstr = dtList.Columns[i].ColumnName.Trim();
+                    string title = hedstr;
+                    int width = HedSplit(ref hedstr);
+                    string englishHedstr = hedstr;
+                    DoStr(ref hedstr);
                     DataGridViewColumn column = new DataGridViewTextBoxColumn();
-                    column.HeaderText = oldhedstr;
-                    ((DataGridViewTextBoxColumn)column).Name = eglishhedstr;
+                    column.HeaderText = hedstr;
+                    column.Name = englishHedstr;
                     // Binds by the full original column name, including the width suffix, while
                     // Name and HeaderText use the stripped name.
                     column.DataPropertyName = title;
@@ -127,17 +123,17 @@ namespace DTE.AppCode
                     columns[i] = column;
                 }
 
-                dtNew.Columns.AddRange(columns);
+                dgvNew.Columns.AddRange(columns);
 
-                ExtensionClass.SetTheme(dtNew);
+                dgvNew.SetTheme();
 
-                dtNew.AllowUserToAddRows = false;
-                dtNew.EndInit();
+                dgvNew.AllowUserToAddRows = false;
+                dgvNew.EndInit();
             }
             catch (Exception ex)
             {
                 // 出错也要结束初始化，错误交给调用方显示
-                dtNew.EndInit();
+                dgvNew.EndInit();
                 msg = "表格标题汉化DoDataGridView:" + ex.Message;
             }
         }

@@ -33,13 +33,11 @@ namespace DTE.AppCode
         /// <returns></returns>
         public IJobDetail CreateJob(string ID)
         {
-            IJobDetail item = JobBuilder.Create<TimeJob>()
+            return JobBuilder.Create<TimeJob>()
           .UsingJobData("guid", ID)//传参
           .WithIdentity("Job" + ID, "jobGroup" + ID)
           .StoreDurably(true)
           .Build();
-            return item;
-
         }
         /// <summary>
         /// 设置 触发器
@@ -52,20 +50,18 @@ namespace DTE.AppCode
         {
             if (model == ETimerType.Hour)
             {
-                ITrigger trigger = TriggerBuilder.Create()
+                return TriggerBuilder.Create()
                .StartAt(DateBuilder.EvenSecondDateAfterNow())
                .WithCronSchedule($"0 {fen} {due} ? * *", x => x.WithMisfireHandlingInstructionIgnoreMisfires())
                .Build();
-                return trigger;
             }
             else
             {
                 // Interval 与 OneByOne：按 due 秒循环，直到停止
-                ITrigger trigger = TriggerBuilder.Create()
+                return TriggerBuilder.Create()
                 .StartAt(DateBuilder.EvenSecondDateAfterNow())
                 .WithSimpleSchedule(x => x.WithIntervalInSeconds(due).RepeatForever().WithMisfireHandlingInstructionNextWithExistingCount())
                 .Build();
-                return trigger;
             }
 
 

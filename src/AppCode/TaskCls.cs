@@ -1,5 +1,3 @@
-using System.Collections.Concurrent;
-
 namespace DTE.AppCode
 {
     public enum EAutoRun

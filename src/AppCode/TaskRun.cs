@@ -1,7 +1,4 @@
-using Newtonsoft.Json;
 using System;
-using System.Collections;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -95,7 +92,7 @@ namespace DTE.AppCode
                     }
                     // createCount is the number of batches, used only for the "done/total"
                     // progress messages.
-                    int createCount = strList.Count();
+                    int createCount = strList.Count;
                     int joinCount = 0;
                     foreach (string whereKeyStr in strList)
                     {
@@ -106,16 +103,16 @@ namespace DTE.AppCode
                             AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(model.TaskName + "任务被用户停止执行", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
                             return;
                         }
-                        Stopwatch stopwatch1 = new Stopwatch();
-                        stopwatch1.Start();
+                        Stopwatch batchWatch = new Stopwatch();
+                        batchWatch.Start();
                         // A batch that returns false (query error, no rows, or failed write) is
                         // skipped and not counted in joinCount, and the loop continues with the
                         // next batch.
                         if (RunWhereCondition(whereKeyStr, dbAccessFrom))
                         {
                             joinCount++;
-                            stopwatch1.Stop();
-                            AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg($"正在执行:{joinCount}/{createCount},本条任务用时{stopwatch1.ElapsedMilliseconds}毫秒", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
+                            batchWatch.Stop();
+                            AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg($"正在执行:{joinCount}/{createCount},本条任务用时{batchWatch.ElapsedMilliseconds}毫秒", true, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"))));
                         }
                     }
 
@@ -207,10 +204,10 @@ namespace DTE.AppCode
             else
             {
                 // table has at least one row here, which GetSqlStr relies on when it reads
-                // dataTable[0].
-                var dataTable = table.Rows.Cast<DataRow>().ToList();
+                // rows[0].
+                var rows = table.Rows.Cast<DataRow>().ToList();
                 List<IDbAccess> dbAccesses =
-                    GetSqlStr(model, dataTable, whereKeyStr);
+                    GetSqlStr(model, rows, whereKeyStr);
                 if (dbAccesses == null)
                 {
                     return false;
@@ -220,8 +217,8 @@ namespace DTE.AppCode
                 if (!string.IsNullOrWhiteSpace(model.FromReturnSql))
                 {
                     //获取变更后的数据源 SQL 指令
-                    string cmdSql2 = model.FromReturnSql + " " + (model.FromReturnSql.ToLower().Contains("where") ? " AND  " : " WHERE ") + "  " + whereKeyStr;
-                    dbAccessFrom.CmdTextList = new List<string>() { cmdSql2 };
+                    string cmdSql = model.FromReturnSql + " " + (model.FromReturnSql.ToLower().Contains("where") ? " AND  " : " WHERE ") + "  " + whereKeyStr;
+                    dbAccessFrom.CmdTextList = new List<string>() { cmdSql };
                     dbAccesses.Add(dbAccessFrom);
                 }
                 TaskRunHelper taskRunHelper = new TaskRunHelper();
@@ -271,14 +268,14 @@ namespace DTE.AppCode
         /// Builds one access per distinct target link, each holding all statements for this batch;
         /// returns null when a target link is missing, and the caller then skips the batch.
         /// </summary>
-        private List<IDbAccess> GetSqlStr(TaskModel task, List<DataRow> dataTable, string whereKeyStr)
+        private List<IDbAccess> GetSqlStr(TaskModel task, List<DataRow> rows, string whereKeyStr)
         {
 
             List<IDbAccess> dbAccesses = new List<IDbAccess>();
-            DataColumnCollection columns = dataTable[0].Table.Columns;
-            foreach (TaskItem model in task.Tasks)
+            DataColumnCollection columns = rows[0].Table.Columns;
+            foreach (TaskItem item in task.Tasks)
             {
-                LinkModel linkTo = linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == model.ToLinkId);
+                LinkModel linkTo = linkHelper.GetLinkList().FirstOrDefault(d => d.LinkId == item.ToLinkId);
                 if (linkTo == null)
                 {
                     AutoRunList.TipsQueue.Enqueue(new TaskKeyModel(ID, new KeyBoolMsg(task.TaskName + "   对应的目标数据库连接不存在", false, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")) { WhereStr = whereKeyStr }));
@@ -318,12 +315,12 @@ namespace DTE.AppCode
                 }
                 string linkType = linkTo.LinkType;
                 List<string> strList = new List<string>();
-                switch (model.ToSqlType)
+                switch (item.ToSqlType)
                 {
                     case ESqlType.Insert:
-                        strList.AddRange(dataTable.Select(d =>
+                        strList.AddRange(rows.Select(d =>
                         {
-                            string s1 = string.Join(",", model.FromTableWord.Split(',').Select(s =>
+                            string values = string.Join(",", item.FromTableWord.Split(',').Select(s =>
                             {
 
                                 object p = d[s];
@@ -333,23 +330,23 @@ namespace DTE.AppCode
                                     // Control, separator and whitespace characters are replaced by
                                     // a space after trimming, so values with line breaks or tabs
                                     // become single-line literals.
-                                    string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    string text = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
                                     if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                     {
-                                        return "N'" + s2 + "'";
+                                        return "N'" + text + "'";
                                     }
 
                                     if (type == typeof(DateTime) || type == typeof(TimeSpan))
                                     {
                                         if ((linkType == "SQLServer" || linkType == "MySQL"))
                                         {
-                                            return "N'" + s2 + "'";
+                                            return "N'" + text + "'";
                                         }
                                         else
                                         {
                                             // On Oracle, dates go through to_timestamp with a
                                             // fixed format, the layout that ValueText gives.
-                                            return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3')";
+                                            return $"to_timestamp('{text}','yyyy-mm-dd hh24:mi:ss.ff3')";
                                         }
                                     }
                                     else
@@ -358,9 +355,9 @@ namespace DTE.AppCode
                                         {
                                             // Booleans are written as 1/0 because not every target
                                             // dialect accepts true/false literals.
-                                            return Convert.ToBoolean(s2)? "1" : "0";
+                                            return Convert.ToBoolean(text)? "1" : "0";
                                         }
-                                        return s2;
+                                        return text;
                                     }
                                 }
                                 else
@@ -388,42 +385,41 @@ namespace DTE.AppCode
                                 }
 
                             }));
-                            string s3 = "INSERT INTO " + model.ToTable + " (" + model.ToTableWord + ") VALUES (" + s1 + ")";
-                            return s3;
+                            return "INSERT INTO " + item.ToTable + " (" + item.ToTableWord + ") VALUES (" + values + ")";
                         }));
                         break;
                     case ESqlType.Update:
-                        strList.AddRange(dataTable.Select(d =>
+                        strList.AddRange(rows.Select(d =>
                         {
-                            List<string> values = model.FromTableWord.Split(',').Select(s =>
+                            List<string> values = item.FromTableWord.Split(',').Select(s =>
                             {
                                 object p = d[s];
                                 Type type = columns[s].DataType;
                                 if (p != DBNull.Value)
                                 {
-                                    string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                    string text = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
                                     if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                     {
-                                        return "N'" + s2 + "'";
+                                        return "N'" + text + "'";
                                     }
                                     if (type == typeof(DateTime) || type == typeof(TimeSpan))
                                     {
                                         if ((linkType == "SQLServer" || linkType == "MySQL"))
                                         {
-                                            return "N'" + s2 + "'";
+                                            return "N'" + text + "'";
                                         }
                                         else
                                         {
-                                            return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3')";
+                                            return $"to_timestamp('{text}','yyyy-mm-dd hh24:mi:ss.ff3')";
                                         }
                                     }
                                     else
                                     {
                                         if (type == typeof(bool))
                                         {
-                                            return Convert.ToBoolean(s2) ? "1" : "0";
+                                            return Convert.ToBoolean(text) ? "1" : "0";
                                         }
-                                        return s2;
+                                        return text;
                                     }
                                 }
                                 else
@@ -454,13 +450,13 @@ namespace DTE.AppCode
                             // ToTableWord and FromTableWord are matched by position; ToTableWord
                             // having more entries than FromTableWord runs past the end of values
                             // and throws.
-                            List<string> list = (from s in (IEnumerable<string>)model.ToTableWord.Split(',')
+                            List<string> setList = (from s in item.ToTableWord.Split(',')
                                                  select s + "=" + values[index++]).ToList();
 
 
                             // String, Guid and date keys are quoted (Oracle dates through to_timestamp),
                             // numbers are written with their ToString form, and a null key is IS NULL.
-                            List<object> whereValue = model.FromTableKey.Split(',').Select(s =>
+                            List<object> whereValue = item.FromTableKey.Split(',').Select(s =>
                             {
                                 Type keyType = columns[s].DataType;
                                 if (d[s] == DBNull.Value || !(keyType == typeof(string) || keyType == typeof(Guid) || keyType == typeof(DateTime)))
@@ -474,10 +470,9 @@ namespace DTE.AppCode
                                 return string.Format("N'{0}'", EscapeLiteral(ValueText(d[s]), linkType));
                             }).ToList();
                             index = 0;
-                            List<string> list2 = (from s in (IEnumerable<string>)model.ToTableKey.Split(',')
+                            List<string> whereList = (from s in item.ToTableKey.Split(',')
                                                   select string.Format(whereValue[index] == DBNull.Value ? "{0} IS NULL" : "{0}={1}", s, whereValue[index++])).ToList();
-                            string s4 = "UPDATE " + model.ToTable + "   SET " + string.Join(",", list) + " where " + string.Join(" AND ", list2);
-                            return s4;
+                            return "UPDATE " + item.ToTable + "   SET " + string.Join(",", setList) + " where " + string.Join(" AND ", whereList);
                         }));
                         break;
                     case ESqlType.Merge:
@@ -488,11 +483,11 @@ namespace DTE.AppCode
                             throw new Exception("MySQL不支持Merge语法");
                         }
                         int indexMerge = 0;
-                        var fromKeyList = model.FromTableKey.Split(',').ToList();
-                        var toKeyList = model.ToTableKey.Split(',').ToList();
+                        var fromKeyList = item.FromTableKey.Split(',').ToList();
+                        var toKeyList = item.ToTableKey.Split(',').ToList();
 
-                        var fromWordList = model.FromTableWord.Split(',').ToList();
-                        var toWordList = model.ToTableWord.Split(',').ToList();
+                        var fromWordList = item.FromTableWord.Split(',').ToList();
+                        var toWordList = item.ToTableWord.Split(',').ToList();
                         List<string> keyMatch =
                                 toKeyList.Select(s => "t." + s + "=s." + fromKeyList[indexMerge++]).ToList();
                         indexMerge = 0;
@@ -500,7 +495,7 @@ namespace DTE.AppCode
                         // target columns are paired by position.
                         var matchedWordList = fromWordList.Where(s => !fromKeyList.Contains(s)).ToList();
                         List<string> updateSet = toWordList.Where(s => !toKeyList.Contains(s)).Select(s => "t." + s + "=s." + matchedWordList[indexMerge++]).ToList();
-                        var valuesList = dataTable.Select(d =>
+                        var valuesList = rows.Select(d =>
                         {
                             List<string> values = fromWordList.Select(s =>
                              {
@@ -508,29 +503,29 @@ namespace DTE.AppCode
                                  Type type = columns[s].DataType;
                                  if (p != DBNull.Value)
                                  {
-                                     string s2 = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
+                                     string text = EscapeLiteral(Regex.Replace(ValueText(p).Trim(), @"[\s\a\b\e\p{Z}\p{C}]", " "), linkType);
                                      if (type == typeof(string) || type == typeof(char) || type == typeof(Guid))
                                      {
-                                         return "N'" + s2 + "' as " + s;
+                                         return "N'" + text + "' as " + s;
                                      }
                                      if (type == typeof(DateTime) || type == typeof(TimeSpan))
                                      {
                                          if ((linkType == "SQLServer"))
                                          {
-                                             return "N'" + s2 + "' as " + s;
+                                             return "N'" + text + "' as " + s;
                                          }
                                          else
                                          {
-                                             return $"to_timestamp('{s2}','yyyy-mm-dd hh24:mi:ss.ff3') as {s}";
+                                             return $"to_timestamp('{text}','yyyy-mm-dd hh24:mi:ss.ff3') as {s}";
                                          }
                                      }
                                      else
                                      {
                                          if (type == typeof(bool))
                                          {
-                                             return (Convert.ToBoolean(s2) ? "1" : "0") + " as " + s;
+                                             return (Convert.ToBoolean(text) ? "1" : "0") + " as " + s;
                                          }
-                                         return s2 + " as " + s;
+                                         return text + " as " + s;
                                      }
                                  }
                                  else
@@ -575,7 +570,7 @@ namespace DTE.AppCode
 
                         // SQL Server requires MERGE to end with a semicolon; the Oracle form is
                         // left without one.
-                        strList.Add($@"MERGE INTO {model.ToTable} t 
+                        strList.Add($@"MERGE INTO {item.ToTable} t 
                             USING ({fromWords}) s 
                             ON ({keyMatchStr})  
                             WHEN MATCHED THEN UPDATE SET {updateSetStr} 
@@ -613,7 +608,7 @@ namespace DTE.AppCode
                 {
                     // Each access's Action gets the next access's ExecuteNonQuery added to it, so
                     // starting the first runs the rest in order when each invokes its Action.
-                    dbAccesses[index].Action = (Action)Delegate.Combine(dbAccesses[index].Action, new Action(dbAccesses[index + 1].ExecuteNonQuery));
+                    dbAccesses[index].Action += dbAccesses[index + 1].ExecuteNonQuery;
                 }
             }
             dbAccesses[0].ExecuteNonQuery();

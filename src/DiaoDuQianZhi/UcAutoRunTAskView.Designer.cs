@@ -108,7 +108,7 @@ namespace DTE.DiaoDuQianZhi
             this.dgvMain.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvMain.Size = new System.Drawing.Size(324, 272);
             this.dgvMain.TabIndex = 0;
-            this.dgvMain.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_DKP_CellContentClick);
+            this.dgvMain.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellDoubleClick);
             // 
             // contextMenuStrip2
             // 

@@ -10,10 +10,6 @@ using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
 using DTE.AppCode;
 using MySqlHelper = DTE.AppCode.MySqlHelper;
-using System.Reflection;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using System.Drawing.Drawing2D;
 using System.Threading;
 
 namespace DTE.DiaoDuQianZhi
@@ -31,7 +27,7 @@ namespace DTE.DiaoDuQianZhi
         private int tiRunInterval = 300;
         private int tiRunLast = 0;
 
-        PubMethod PubMethod = new PubMethod();
+        PubMethod pubMethod = new PubMethod();
 
         private bool stateIsRight = true;
         /// <summary>
@@ -183,8 +179,8 @@ namespace DTE.DiaoDuQianZhi
 
             //加载字段信息，获取中文字段
             // (nolock) 只有 SQL Server 认得
-            this.PubMethod.dtFildlist = dbAccess.ExecuteDataTable("select fdname,chnname from fldlist" + (LinkType == "SQLServer" ? "(nolock)" : ""),ref exMsg);
-            if (this.PubMethod.dtFildlist == null)
+            this.pubMethod.dtFieldList = dbAccess.ExecuteDataTable("select fdname,chnname from fldlist" + (LinkType == "SQLServer" ? "(nolock)" : ""),ref exMsg);
+            if (this.pubMethod.dtFieldList == null)
             {
                 ErrorMsg("加载字段信息出错：" + exMsg);
             }
@@ -222,10 +218,9 @@ namespace DTE.DiaoDuQianZhi
 
 
         #region 委托
-        private delegate bool drawDelegate();
         private delegate void labDelegate(string str);
         #endregion
-        private int num = 1;
+        private int fanKuiNum = 1;
         private int tiRefreshLast = 3;
 
         private void SetParentText()
@@ -326,7 +321,7 @@ namespace DTE.DiaoDuQianZhi
                             if (dtSource != null && dgvMain.Columns.Count == 0)
                             {
                                 string exMsg = "";
-                                PubMethod.DoDataGridView(dtSource, ref dgvMain, ref exMsg);
+                                pubMethod.DoDataGridView(dtSource, ref dgvMain, ref exMsg);
                                 if (!string.IsNullOrWhiteSpace(exMsg))
                                 {
                                     ErrorMsg(exMsg);
@@ -376,7 +371,7 @@ namespace DTE.DiaoDuQianZhi
             dbAccess.ExecuteNonQuery(proc, ref exMsg, GetParameter("type", runType), GetParameter("dddjbh", djbh));
             if (!string.IsNullOrWhiteSpace(exMsg))
             {
-                ErrorMsg((djbh + ":" + exMsg));
+                ErrorMsg(djbh + ":" + exMsg);
                 return false;
             }
 
@@ -393,7 +388,7 @@ namespace DTE.DiaoDuQianZhi
             // The message and counter are built on the calling thread, which may be a pool thread.
             // Only the label update is posted to the UI thread. Newest messages go on top, and the
             // label is emptied once it passes 2048 characters.
-            string str = "提示信息" + (Interlocked.Increment(ref num) - 1).ToString() + "     " + txt + ":\r";
+            string str = "提示信息" + (Interlocked.Increment(ref fanKuiNum) - 1).ToString() + "     " + txt + ":\r";
             str += "                    \r";
 
             str += (DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r");
@@ -505,12 +500,12 @@ namespace DTE.DiaoDuQianZhi
         /// <summary>
         /// 执行调度
         /// </summary>
-        /// <param name="djbhANDIndex">单据编号</param>
-        private void DoMethodDd(List<string> djbhANDIndex)
+        /// <param name="djbhList">单据编号</param>
+        private void DoMethodDd(List<string> djbhList)
         {
             // Documents run one after another on the background thread. A failure sets that
             // document to manual and the loop goes on.
-            foreach (string d in djbhANDIndex)
+            foreach (string d in djbhList)
             {
                 if (!DiaoDuMethod(d))
                 {
@@ -534,7 +529,7 @@ namespace DTE.DiaoDuQianZhi
             this.tiRun.Stop();
             try
             {
-                List<string> djbhANDIndex = new List<string>();
+                List<string> djbhList = new List<string>();
                 {
                     foreach (DataGridViewRow row in dgvMain.SelectedRows)
                     {
@@ -545,14 +540,14 @@ namespace DTE.DiaoDuQianZhi
                           }
                         else
                         {
-                            djbhANDIndex.Add(djbh);
+                            djbhList.Add(djbh);
                         }
                     }
                 }
 
                 new Action(() =>
                 {
-                    DoMethodDd(djbhANDIndex);
+                    DoMethodDd(djbhList);
                 }).BeginInvoke(asy =>
                 {
                     if (this.IsHandleCreated)
@@ -583,7 +578,7 @@ namespace DTE.DiaoDuQianZhi
             this.tiRun.Stop();
             // The list is copied from the grid on the UI thread before the pool thread starts, so
             // the dispatch never reads the grid. Suspended rows (isauto "挂起") are left out.
-            List<string> djbhANDIndex = new List<string>();
+            List<string> djbhList = new List<string>();
             {
                 foreach (DataGridViewRow row in dgvMain.Rows)
                 {
@@ -594,13 +589,13 @@ namespace DTE.DiaoDuQianZhi
                     }
                     else
                     {
-                        djbhANDIndex.Add(djbh);
+                        djbhList.Add(djbh);
                     }
                 }
             }
             new Action(() =>
             {
-                DoMethodDd(djbhANDIndex);
+                DoMethodDd(djbhList);
 
 
             }).BeginInvoke(asy =>
@@ -627,7 +622,7 @@ namespace DTE.DiaoDuQianZhi
         #endregion
 
         #region 单据点击事件
-        private void DG_DKP_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             ShowFanKui("执行调度", true);
             // A double click on a header cell (index -1) is ignored.
@@ -636,7 +631,7 @@ namespace DTE.DiaoDuQianZhi
                 return;
             }
 
-            // Wired to CellDoubleClick. The row is read here on the UI thread, the document is
+            // The row is read here on the UI thread, the document is
             // dispatched on a pool thread, and the list is reloaded on the UI thread afterwards.
             object isauto = this.dgvMain.CurrentRow.Cells["isauto"].Value;
             object djbhValue = this.dgvMain.CurrentRow.Cells["djbh"].Value;
@@ -706,7 +701,7 @@ namespace DTE.DiaoDuQianZhi
                 {
                     ErrorMsg("单据明细显示异常：" + exMsg);
                 }
-                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "显示明细" })
+                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = pubMethod, Text = "显示明细" })
                 {
                     frmShowMx.ShowDialog();
                 }
@@ -737,7 +732,7 @@ namespace DTE.DiaoDuQianZhi
                 {
                     ErrorMsg("展示异常信息异常：" + exMsg);
                 }
-                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = PubMethod, Text = "展示异常信息" })
+                using (FrmShowMx frmShowMx = new FrmShowMx() { dtSource = dt, pubMethod = pubMethod, Text = "展示异常信息" })
                 {
                     frmShowMx.ShowDialog();
                 }
