@@ -39,7 +39,7 @@ namespace DTE
             // 窗口已关闭时重新创建，打开中则再次显示
             if (!forms.TryGetValue(key, out HasCloseStateForm form) || form.IsClosed)
             {
-                form = key == EAutoRun.DTE ? new FrmTaskRunQuartz() : (HasCloseStateForm)new FrmAutoRun();
+                form = key == EAutoRun.DTE ? new FrmTaskRunQuartz() : new FrmAutoRun();
                 forms[key] = form;
                 form.Show(this);
                 return;

@@ -722,8 +722,8 @@ namespace DTE
             this.Name = "FrmTaskRunQuartz";
             this.ShowIcon = false;
             this.Text = "数据互传工具";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTaskRun_FormClosing);
-            this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTaskRunQuartz_FormClosing);
+            this.Load += new System.EventHandler(this.FrmTaskRunQuartz_Load);
             this.ResizeBegin += new System.EventHandler(this.FrmTaskRunQuartz_ResizeBegin);
             this.ResizeEnd += new System.EventHandler(this.FrmTaskRunQuartz_ResizeEnd);
             this.panel1.ResumeLayout(false);

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -57,18 +56,18 @@ namespace DTE
         }
 
         #region 窗口的加载关闭事件
-        private void FrmMain_Load(object sender, EventArgs e)
+        private void FrmTaskRunQuartz_Load(object sender, EventArgs e)
         {
             SetEnabled(true);
             this.BindTaskList();
             this.tstxtValue.Text = Ini.ReadValue("Set", "Interval");
-            string atuoRun = Ini.ReadValue("Set", "AutoRun");
+            string autoRun = Ini.ReadValue("Set", "AutoRun");
             // A blank value counts as false. Any other value must be "true" or "false" (case
             // ignored), or bool.Parse throws.
-            isAutoRun = bool.Parse(string.IsNullOrWhiteSpace(atuoRun) ? "false" : atuoRun);
+            isAutoRun = bool.Parse(string.IsNullOrWhiteSpace(autoRun) ? "false" : autoRun);
             tsbAutoRun.Text = isAutoRun ? "已开启自动运行" : "已关闭自动运行";
-            string Title = Ini.ReadValue("Set", "Title");
-            this.Text = string.IsNullOrWhiteSpace(Title) ? "数据互传工具" : Title;
+            string title = Ini.ReadValue("Set", "Title");
+            this.Text = string.IsNullOrWhiteSpace(title) ? "数据互传工具" : title;
             if (isAutoRun)
             {
                 // PerformClick runs the start handler synchronously, so an auto-run starts before
@@ -77,7 +76,7 @@ namespace DTE
             }
             // This fires first after 100 ms and then every 10 ms. Each tick takes at most one tip
             // from the queue.
-            tiTips = new System.Threading.Timer(new TimerCallback(tiTips_Tick), null, 100, 10);
+            tiTips = new System.Threading.Timer(tiTips_Tick, null, 100, 10);
         }
 
         #region 开始执行
@@ -210,18 +209,18 @@ namespace DTE
             }
         }
 
-        private void Uc_ShowError(string obj)
+        private void Uc_ShowError(string key)
         {
             try
             {
-                lblBh.Text = obj;
+                lblBh.Text = key;
                 txtError.Clear();
-                string ErrorPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Error");
-                if (Directory.Exists(ErrorPath))
+                string errorPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Error");
+                if (Directory.Exists(errorPath))
                 {
-                    DirectoryInfo directoryInfo = new DirectoryInfo(ErrorPath);
+                    DirectoryInfo directoryInfo = new DirectoryInfo(errorPath);
                     // 日志文件名是 键_日期，ID1 不取 ID10 的日志
-                    foreach (FileInfo item in directoryInfo.GetFiles(obj + "_*"))
+                    foreach (FileInfo item in directoryInfo.GetFiles(key + "_*"))
                     {
                         string info = File.ReadAllText(item.FullName);
                         txtError.Text += info;
@@ -292,15 +291,15 @@ namespace DTE
         /// true means stopped: editing and Start are enabled, and Stop is disabled. Update is not
         /// toggled here.
         /// </summary>
-        private void SetEnabled(bool flag)
+        private void SetEnabled(bool isStopped)
         {
-            tsbLink.Enabled = flag;
-            tsbStart.Enabled = flag;
-            tsbStop.Enabled = !flag;
-            tsbTaskAdd.Enabled = flag;
-            tsbTaskDelete.Enabled = flag;
-            tstxtValue.Enabled = flag;
-            tsbAutoRun.Enabled = flag;
+            tsbLink.Enabled = isStopped;
+            tsbStart.Enabled = isStopped;
+            tsbStop.Enabled = !isStopped;
+            tsbTaskAdd.Enabled = isStopped;
+            tsbTaskDelete.Enabled = isStopped;
+            tstxtValue.Enabled = isStopped;
+            tsbAutoRun.Enabled = isStopped;
         }
         #endregion
         #region 任务删除
@@ -459,10 +458,9 @@ namespace DTE
                 // bool, keeps isRun = true.
                 if (!string.IsNullOrEmpty(result))
                 {
-                    bool resultflag = false;
-                    if (bool.TryParse(result, out resultflag))
+                    if (bool.TryParse(result, out bool isRun))
                     {
-                        r.isRun = resultflag;
+                        r.isRun = isRun;
                     }
                 }
                 return r;
@@ -470,7 +468,7 @@ namespace DTE
         }
         #endregion
         #region 窗体关闭事件
-        private void FrmTaskRun_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmTaskRunQuartz_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is refused while the scheduler runs. IsClosed is set only when the close
             // goes ahead.
@@ -548,10 +546,10 @@ namespace DTE
 
         private void btnClearAll_Click(object sender, EventArgs e)
         {
-            string ErrorPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Error");
-            if (Directory.Exists(ErrorPath))
+            string errorPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Error");
+            if (Directory.Exists(errorPath))
             {
-                DirectoryInfo directoryInfo = new DirectoryInfo(ErrorPath);
+                DirectoryInfo directoryInfo = new DirectoryInfo(errorPath);
                 // lblBh holds the key of the panel last opened by Uc_ShowError; only that task's
                 // "key_date" files match, and while it is empty none does.
                 foreach (FileInfo item in directoryInfo.GetFiles(lblBh.Text + "_*"))
@@ -615,18 +613,18 @@ namespace DTE
             {
                 return;
             }
-            var flag = false;
+            var isStalled = false;
             // The run flags are read fresh, so a panel whose task was switched off after start is
             // skipped.
-            var tasksDir = GetTaskWithState().ToDictionary(d => "ID" + d.TaskId, d => d.isRun);//当前任务
+            var tasksIsRun = GetTaskWithState().ToDictionary(d => "ID" + d.TaskId, d => d.isRun);//当前任务
             var timerDic = this.ucDic.ToDictionary(d => d.Key, d => d.Value.DoTime);//当前显示
-            var ucResults = TaskModels.ToDictionary(d => "ID" + d.TaskId, d => d.TimerType);
+            var timerTypes = TaskModels.ToDictionary(d => "ID" + d.TaskId, d => d.TimerType);
             var ucIntervals = TaskModels.ToDictionary(d => "ID" + d.TaskId, d => d.TimerInterval);
             foreach (KeyValuePair<string, string> item in timerDic)
             {
-                if (tasksDir[item.Key])
+                if (tasksIsRun[item.Key])
                 {
-                    switch (ucResults[item.Key])
+                    switch (timerTypes[item.Key])
                     {
                         case ETimerType.Hour:
                             {
@@ -637,7 +635,7 @@ namespace DTE
                                 {
                                     if (DateTime.Compare(DateTime.Parse(item.Value), DateTime.Now.AddHours(-25)) < 0)
                                     {
-                                        flag = true;
+                                        isStalled = true;
                                         // 重启后要到下一个定时才执行，从重启时重新计时
                                         ucDicErrJs[item.Key].DoTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                                         LogHelper.WriteModel(new TaskKeyModel(item.Key, new KeyBoolMsg { Flag = false, Key = item.Key, Msg = "检测到进程运行停止，执行重启任务" }));
@@ -658,7 +656,7 @@ namespace DTE
                                 {
                                     if (DateTime.Compare(DateTime.Parse(item.Value), DateTime.Now.AddSeconds(-interval)) < 0)
                                     {
-                                        flag = true;
+                                        isStalled = true;
                                         LogHelper.WriteModel(new TaskKeyModel(item.Key, new KeyBoolMsg { Flag = false, Key = item.Key, Msg = "检测到进程运行停止，执行重启任务" + item.Value + "_" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "_" + (ucIntervals[item.Key] * 2) }));
                                     }
                                 }
@@ -672,7 +670,7 @@ namespace DTE
                                     // time is more than 2 hours old.
                                     if (DateTime.Compare(DateTime.Parse(item.Value), DateTime.Now.AddHours(-2)) < 0)
                                     {
-                                        flag = true;
+                                        isStalled = true;
                                         LogHelper.WriteModel(new TaskKeyModel(item.Key, new KeyBoolMsg { Flag = false, Key = item.Key, Msg = "检测到进程运行停止，执行重启任务" }));
                                     }
                                 }
@@ -683,7 +681,7 @@ namespace DTE
             }
             // One stalled panel restarts all jobs. Stop then start rebuilds the scheduler and
             // keeps the existing panels and their error counts.
-            if (flag)
+            if (isStalled)
             {
                 tsbStop.PerformClick();
                 tsbStart.PerformClick();

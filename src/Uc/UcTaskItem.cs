@@ -2,9 +2,7 @@ using DTE.AppCode;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -153,13 +151,13 @@ namespace DTE.Uc
             int endIndex = int.MinValue;
             // Each item becomes a Kv keyed by its current sequence text, with Value as its new
             // position. The sequence column must hold unique 1-based integers, which BindListView
-            // and DeleteKeyDwon maintain.
+            // and DeleteKeyDown maintain.
             List<Kv> kvs = lvView.Items.Cast<ListViewItem>().Select(d => new Kv() { Key = d.SubItems[0].Text, Value = int.Parse(d.SubItems[0].Text) }).ToList();
-            List<Kv> seletedkvs = new List<Kv>();
+            List<Kv> selectedKvs = new List<Kv>();
             foreach (ListViewItem item in lvView.SelectedItems)
             {
                 var num = int.Parse(item.SubItems[0].Text);
-                seletedkvs.Add(new Kv() { Key = num.ToString(), Value = num - 1 });
+                selectedKvs.Add(new Kv() { Key = num.ToString(), Value = num - 1 });
                 endIndex = endIndex < num ? num : endIndex;
                 num -= 1;
                 firstIndex = firstIndex > num ? num : firstIndex;
@@ -168,8 +166,8 @@ namespace DTE.Uc
             // shape. With no selection firstIndex stays at int.MaxValue and the renumbering leaves
             // every number unchanged.
             if (firstIndex <= 0) return;
-            List<string> keys = seletedkvs.Select(d => d.Key).ToList();
-            List<int> values = seletedkvs.Select(d => d.Value).ToList();
+            List<string> keys = selectedKvs.Select(d => d.Key).ToList();
+            List<int> values = selectedKvs.Select(d => d.Value).ToList();
             // Unselected items between the new first slot and the last selected number shift down,
             // skipping slots the selected items will take. Example: with 1..5 and 3,4 selected,
             // values are {2,3}; item 2 goes 2→3→4 and ends at 4, giving the order 1,3,4,2,5.
@@ -184,7 +182,7 @@ namespace DTE.Uc
             // by the loop above.
             foreach (var kv in kvs.Where(d => keys.Contains(d.Key)))
             {
-                kv.Value = seletedkvs.First(d => d.Key == kv.Key).Value;
+                kv.Value = selectedKvs.First(d => d.Key == kv.Key).Value;
             }
             foreach (ListViewItem item in lvView.Items)
             {
@@ -204,19 +202,19 @@ namespace DTE.Uc
             int firstIndex = int.MinValue;
             int endIndex = int.MaxValue;
             List<Kv> kvs = lvView.Items.Cast<ListViewItem>().Select(d => new Kv() { Key = d.SubItems[0].Text, Value = int.Parse(d.SubItems[0].Text) }).ToList();
-            List<Kv> seletedkvs = new List<Kv>();
+            List<Kv> selectedKvs = new List<Kv>();
             foreach (ListViewItem item in lvView.SelectedItems)
             {
                 var num = int.Parse(item.SubItems[0].Text);
-                seletedkvs.Add(new Kv() { Key = num.ToString(), Value = num + 1 });
+                selectedKvs.Add(new Kv() { Key = num.ToString(), Value = num + 1 });
                 endIndex = endIndex > num ? num : endIndex;
                 num += 1;
                 firstIndex = firstIndex < num ? num : firstIndex;
             }
             // If the last row is selected, nothing moves.
             if (firstIndex > kvs.Count) return;
-            List<string> keys = seletedkvs.Select(d => d.Key).ToList();
-            List<int> values = seletedkvs.Select(d => d.Value).ToList();
+            List<string> keys = selectedKvs.Select(d => d.Key).ToList();
+            List<int> values = selectedKvs.Select(d => d.Value).ToList();
             // Mirror of UpKeyDown: unselected items between the first selected number and the new
             // last slot shift up, skipping target slots. Example: with 1..5 and 2,3 selected,
             // values are {3,4}; item 4 goes 4→3→2 and ends at 2, giving 1,4,2,3,5.
@@ -229,7 +227,7 @@ namespace DTE.Uc
             }
             foreach (var kv in kvs.Where(d => keys.Contains(d.Key)))
             {
-                kv.Value = seletedkvs.First(d => d.Key == kv.Key).Value;
+                kv.Value = selectedKvs.First(d => d.Key == kv.Key).Value;
             }
             foreach (ListViewItem item in lvView.Items)
             {
@@ -241,9 +239,9 @@ namespace DTE.Uc
         }
 
         //删除数据
-        private void DeleteKeyDwon(ListView lvView)
+        private void DeleteKeyDown(ListView lvView)
         {
-            foreach (var d in lvView.SelectedItems.Cast<ListViewItem>().Select(d => d).ToList())
+            foreach (var d in lvView.SelectedItems.Cast<ListViewItem>().ToList())
             {
                 lvView.Items.Remove(d);
             }
@@ -390,9 +388,8 @@ namespace DTE.Uc
             }
             flag = 0;
             string msg = "";
-            DataTable dtTo;
             // WHERE 1=2 fetches only the table's columns, not its data.
-            dtTo = ToDbAccess.ExecuteDataTable($"SELECT * FROM {tableName} WHERE 1=2", ref msg);
+            DataTable dtTo = ToDbAccess.ExecuteDataTable($"SELECT * FROM {tableName} WHERE 1=2", ref msg);
             if (dtTo == null)
             {
                 MessageShow.ShowWarn("出错了，请检查日志！" + msg); return;
@@ -423,8 +420,7 @@ namespace DTE.Uc
 
             flag = 1;
             string msg = "";
-            DataTable dtTo;
-            dtTo = ToDbAccess.ExecuteDataTable($"SELECT * FROM {tableName} WHERE 1=2", ref msg);
+            DataTable dtTo = ToDbAccess.ExecuteDataTable($"SELECT * FROM {tableName} WHERE 1=2", ref msg);
             if (dtTo == null)
             {
                 MessageShow.ShowWarn("出错了，请检查日志！" + msg); return;
@@ -460,7 +456,7 @@ namespace DTE.Uc
         private void btnFromDelete_Click(object sender, EventArgs e)
         {
             Button btn = sender as Button;
-            DeleteKeyDwon(Controls.Find(btn?.Tag.ToString() ?? "", true)[0] as ListView);
+            DeleteKeyDown(Controls.Find(btn?.Tag.ToString() ?? "", true)[0] as ListView);
         }
 
         private void cmbToLink_SelectedValueChanged(object sender, EventArgs e)
@@ -535,7 +531,7 @@ namespace DTE.Uc
             this.panel11 = new System.Windows.Forms.Panel();
             this.btnAddToKey = new System.Windows.Forms.Button();
             this.btnToKeyDown = new System.Windows.Forms.Button();
-            this.btnToKeyU = new System.Windows.Forms.Button();
+            this.btnToKeyUp = new System.Windows.Forms.Button();
             this.btnToKeyDelete = new System.Windows.Forms.Button();
             this.panel7 = new System.Windows.Forms.Panel();
             this.cmbToLink = new System.Windows.Forms.ComboBox();
@@ -989,7 +985,7 @@ namespace DTE.Uc
             // 
             this.panel11.Controls.Add(this.btnAddToKey);
             this.panel11.Controls.Add(this.btnToKeyDown);
-            this.panel11.Controls.Add(this.btnToKeyU);
+            this.panel11.Controls.Add(this.btnToKeyUp);
             this.panel11.Controls.Add(this.btnToKeyDelete);
             this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel11.Location = new System.Drawing.Point(2, 16);
@@ -1021,17 +1017,17 @@ namespace DTE.Uc
             this.btnToKeyDown.UseVisualStyleBackColor = true;
             this.btnToKeyDown.Click += new System.EventHandler(this.btnFromDown_Click);
             // 
-            // btnToKeyU
+            // btnToKeyUp
             // 
-            this.btnToKeyU.Location = new System.Drawing.Point(108, 2);
-            this.btnToKeyU.Margin = new System.Windows.Forms.Padding(2);
-            this.btnToKeyU.Name = "btnToKeyU";
-            this.btnToKeyU.Size = new System.Drawing.Size(22, 24);
-            this.btnToKeyU.TabIndex = 6;
-            this.btnToKeyU.Tag = "lvToKey";
-            this.btnToKeyU.Text = "▲";
-            this.btnToKeyU.UseVisualStyleBackColor = true;
-            this.btnToKeyU.Click += new System.EventHandler(this.btnFromUp_Click);
+            this.btnToKeyUp.Location = new System.Drawing.Point(108, 2);
+            this.btnToKeyUp.Margin = new System.Windows.Forms.Padding(2);
+            this.btnToKeyUp.Name = "btnToKeyUp";
+            this.btnToKeyUp.Size = new System.Drawing.Size(22, 24);
+            this.btnToKeyUp.TabIndex = 6;
+            this.btnToKeyUp.Tag = "lvToKey";
+            this.btnToKeyUp.Text = "▲";
+            this.btnToKeyUp.UseVisualStyleBackColor = true;
+            this.btnToKeyUp.Click += new System.EventHandler(this.btnFromUp_Click);
             // 
             // btnToKeyDelete
             // 
@@ -1196,7 +1192,7 @@ namespace DTE.Uc
         private System.Windows.Forms.Panel panel11;
         private System.Windows.Forms.Button btnAddToKey;
         private System.Windows.Forms.Button btnToKeyDown;
-        private System.Windows.Forms.Button btnToKeyU;
+        private System.Windows.Forms.Button btnToKeyUp;
         private System.Windows.Forms.Button btnToKeyDelete;
         private System.Windows.Forms.Panel panel7;
         private System.Windows.Forms.TextBox txtToTable;
