@@ -79,41 +79,41 @@ namespace DTE.AppCode
                     doc.AppendChild(xn);
                 }
 
-                XmlElement xe1 = doc.CreateElement("Link");
-                XmlElement xesub1 = doc.CreateElement("LinkId");
+                XmlElement xeLink = doc.CreateElement("Link");
+                XmlElement xeLinkId = doc.CreateElement("LinkId");
                 // No check for a duplicate LinkId. Update and Delete act only on the first match.
-                xesub1.InnerText = model.LinkId;    //数据库ID
-                xe1.AppendChild(xesub1);
+                xeLinkId.InnerText = model.LinkId;    //数据库ID
+                xeLink.AppendChild(xeLinkId);
 
-                XmlElement xesub2 = doc.CreateElement("LinkType");
-                xesub2.InnerText = model.LinkType;   //数据库类型
-                xe1.AppendChild(xesub2);
+                XmlElement xeLinkType = doc.CreateElement("LinkType");
+                xeLinkType.InnerText = model.LinkType;   //数据库类型
+                xeLink.AppendChild(xeLinkType);
 
-                XmlElement xesub3 = doc.CreateElement("LinkName");
-                xesub3.InnerText = model.LinkName;   //链接名称
-                xe1.AppendChild(xesub3);
+                XmlElement xeLinkName = doc.CreateElement("LinkName");
+                xeLinkName.InnerText = model.LinkName;   //链接名称
+                xeLink.AppendChild(xeLinkName);
 
-                XmlElement xesub4 = doc.CreateElement("LinkIp");
-                xesub4.InnerText = model.LinkIp; //数据库IP
-                xe1.AppendChild(xesub4);
+                XmlElement xeLinkIp = doc.CreateElement("LinkIp");
+                xeLinkIp.InnerText = model.LinkIp; //数据库IP
+                xeLink.AppendChild(xeLinkIp);
 
-                XmlElement xesub5 = doc.CreateElement("LinkPort");
-                xesub5.InnerText = model.LinkPort; //数据库端口
-                xe1.AppendChild(xesub5);
+                XmlElement xeLinkPort = doc.CreateElement("LinkPort");
+                xeLinkPort.InnerText = model.LinkPort; //数据库端口
+                xeLink.AppendChild(xeLinkPort);
 
-                XmlElement xesub6 = doc.CreateElement("LinkDataBase");
-                xesub6.InnerText = model.LinkDataBase; //数据库名
-                xe1.AppendChild(xesub6);
+                XmlElement xeLinkDataBase = doc.CreateElement("LinkDataBase");
+                xeLinkDataBase.InnerText = model.LinkDataBase; //数据库名
+                xeLink.AppendChild(xeLinkDataBase);
 
-                XmlElement xesub7 = doc.CreateElement("LinkPassword");
-                xesub7.InnerText = model.LinkPassword; //数据库密码
-                xe1.AppendChild(xesub7);
+                XmlElement xeLinkPassword = doc.CreateElement("LinkPassword");
+                xeLinkPassword.InnerText = model.LinkPassword; //数据库密码
+                xeLink.AppendChild(xeLinkPassword);
 
-                XmlElement xesub8 = doc.CreateElement("LinkUser");
-                xesub8.InnerText = model.LinkUser;   //数据库访问用户名
-                xe1.AppendChild(xesub8);
+                XmlElement xeLinkUser = doc.CreateElement("LinkUser");
+                xeLinkUser.InnerText = model.LinkUser;   //数据库访问用户名
+                xeLink.AppendChild(xeLinkUser);
                 if (xn != null)
-                    xn.AppendChild(xe1);
+                    xn.AppendChild(xeLink);
 
                 // Errors are logged and shown, not rethrown, so callers cannot tell whether the
                 // save succeeded.
@@ -138,15 +138,15 @@ namespace DTE.AppCode
 
                 // Finds the first Link whose LinkId matches exactly, case-sensitively. A missing
                 // file leaves the document empty, which gives the "无效的链接" warning.
-                var nodes = doc.SelectSingleNode("XMLLink")?.SelectNodes("Link")?.Cast<XmlElement>()?.FirstOrDefault(d => d.SelectSingleNode("LinkId")?.InnerText == model.LinkId);
-                if (nodes == null)
+                var item = doc.SelectSingleNode("XMLLink")?.SelectNodes("Link")?.Cast<XmlElement>()?.FirstOrDefault(d => d.SelectSingleNode("LinkId")?.InnerText == model.LinkId);
+                if (item == null)
                 {
                     MessageShow.ShowWarn("无效的链接");
                     return;
                 }
                 // Fields are written in order and the method returns when the first one is
                 // missing. Nothing is saved then, because the changes exist only in memory.
-                var linkType = nodes.SelectSingleNode("LinkType");
+                var linkType = item.SelectSingleNode("LinkType");
                 if (linkType != null)
                     linkType.InnerText = model.LinkType;   //数据库类型
                 else
@@ -154,7 +154,7 @@ namespace DTE.AppCode
                     MessageShow.ShowWarn("更新失败，文件已损坏");
                     return;
                 }
-                var linkDataBase = nodes.SelectSingleNode("LinkDataBase");
+                var linkDataBase = item.SelectSingleNode("LinkDataBase");
                 if (linkDataBase != null)
                     linkDataBase.InnerText = model.LinkDataBase; //数据库名
                 else
@@ -163,7 +163,7 @@ namespace DTE.AppCode
                     return;
                 }
 
-                var linkIp = nodes.SelectSingleNode("LinkIp");
+                var linkIp = item.SelectSingleNode("LinkIp");
                 if (linkIp != null)
                     linkIp.InnerText = model.LinkIp; //数据库IP
                 else
@@ -171,7 +171,7 @@ namespace DTE.AppCode
                     MessageShow.ShowWarn("更新失败，文件已损坏");
                     return;
                 }
-                var linkName = nodes.SelectSingleNode("LinkName");
+                var linkName = item.SelectSingleNode("LinkName");
                 if (linkName != null)
                     linkName.InnerText = model.LinkName;   //链接名称
                 else
@@ -179,7 +179,7 @@ namespace DTE.AppCode
                     MessageShow.ShowWarn("更新失败，文件已损坏");
                     return;
                 }
-                var linkPassword = nodes.SelectSingleNode("LinkPassword");
+                var linkPassword = item.SelectSingleNode("LinkPassword");
                 if (linkPassword != null)
                     linkPassword.InnerText = model.LinkPassword; //数据库密码
                 else
@@ -187,7 +187,7 @@ namespace DTE.AppCode
                     MessageShow.ShowWarn("更新失败，文件已损坏");
                     return;
                 }
-                var linkPort = nodes.SelectSingleNode("LinkPort");
+                var linkPort = item.SelectSingleNode("LinkPort");
                 if (linkPort != null)
                     linkPort.InnerText = model.LinkPort; //数据库端口
                 else
@@ -195,7 +195,7 @@ namespace DTE.AppCode
                     MessageShow.ShowWarn("更新失败，文件已损坏");
                     return;
                 }
-                var linkUser = nodes.SelectSingleNode("LinkUser");
+                var linkUser = item.SelectSingleNode("LinkUser");
                 if (linkUser != null)
                     linkUser.InnerText = model.LinkUser;   //数据库访问用户名
                 else
